@@ -12,9 +12,7 @@ using System.ComponentModel;
 using System.Resources;
 using System.Net.NetworkInformation;
 using System.Drawing;
-using PylonC.NET;
 using System.Drawing.Imaging;
-using Felopaul;
 #endregion
 
 namespace MaxPiloteDll

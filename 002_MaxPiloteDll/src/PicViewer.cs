@@ -13,9 +13,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Resources;
 using System.Net.NetworkInformation;
-using PylonC.NET;
 using System.Drawing.Imaging;
-using Felopaul;
 
 
 #endregion

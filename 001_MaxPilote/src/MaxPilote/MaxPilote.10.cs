@@ -6,14 +6,11 @@ using System.IO;
 using System.IO.Ports;
 using ASCOM.DriverAccess;
 using ASCOM.Astrometry;
-using ASCOM.Astrometry.AstroUtils;
 using ASCOM.Utilities;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Management;
 using GNS;
-using MaxSelector;
-using MaxViewer;
 using MaxPiloteDll;
 
 namespace MaxPilote

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Management;
 using System.IO;
-using MaxSelector;
-using MaxSelector.MaxControls;
 using ASCOM.Astrometry;
 using ASCOM.DriverAccess;
 

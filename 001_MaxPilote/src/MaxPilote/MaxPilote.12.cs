@@ -16,7 +16,6 @@ namespace MaxPilote
     using System.Threading;
     using System.Windows.Forms;
     using MaxPiloteDll;
-    using MaxSelector;
 
     public partial class MaxPilote : MyFromPage
     {

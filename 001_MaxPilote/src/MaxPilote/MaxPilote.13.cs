@@ -1,6 +1,3 @@
-using MaxSelector;
-using MaxiPuls;
-using MaxiVideoCapture_2_0_Setup;
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -9,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using System.Net;
-using ASCOM.Astrometry.NOVAS;
 using System.Text;
 using ClarityII;
 using AAG_CloudWatcher;

@@ -3,7 +3,6 @@ using ASCOM;
 using ASCOM.DeviceInterface;
 using ASCOM.DriverAccess;
 using ASCOM.Utilities;
-using ASCOM.Astrometry.AstroUtils;
 using System.Runtime.InteropServices;
 using System.Media;
 using System.Threading;
@@ -61,7 +60,7 @@ namespace MaxPilote
             return (int)i;
         }
 
-        private struct FindS
+        private struct FindS // structure pour le photocentre
         {
             public bool opti;
             public int PSF;

@@ -9,8 +9,6 @@ using System.Runtime.InteropServices;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Management;
-using MaxSelector;
-using MaxFenetre_Viewer;
 using ASCOM.DriverAccess;
 using ASCOM.Utilities;
 using MaxPiloteDll;
@@ -104,7 +102,7 @@ namespace MaxPilote
                                     }
 
                                 }
-                                ET += VNbr[kn, kt] * (VExpT[kn, kt] + 20 + Convert.ToDouble(Delay.Value));
+                                ET += Convert.ToDouble(VNbr[kn, kt] * (VExpT[kn, kt] + 20 + Delay.Value));
                                 
                                 if (VBeginM[kn, kt])
                                 {

@@ -10,7 +10,6 @@ namespace MaxPilote {
 	using ASCOM.DeviceInterface;
 	using ASCOM.DriverAccess;
 	using ASCOM.Astrometry;
-	using ASCOM.Astrometry.AstroUtils;
 	using ASCOM.Astrometry.Transform;
 
 	public partial class MaxPilote : MaxPiloteDll.MyFromPage {

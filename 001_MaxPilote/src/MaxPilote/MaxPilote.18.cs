@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using MaxSelector;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Pkcs;
 using System.Drawing.Text;
@@ -16,60 +15,7 @@ namespace MaxPilote
 {
     public partial class MaxPilote : MaxPiloteDll.MyFromPage 
     {
-        struct FindS // structure pour le photocentre
-        {
-            public int x, y, ADU, PSF, Backg;
-            public bool opti;
-        }
-        
         public delegate void CameraEvents_NotifyEventHandler(short EventCode);
-        private TextBox ANGLE1;
-        private CheckBox Flip;
-        private double VMaxiSync;
-        private double VMiniGoto;
-        private TextBox SaveDirectory;
-        private string FileName;
-        private string[] Filtre;
-        private bool Need_Reverse;
-        private MaxIm.CCDCamera MaxCam = null;
-        private CCDSoftLib.CCDSoftCamera CCDS = null;
-        private theskyxLib.ccdsoftCamera CCDSTheskyX = null;
-        private theskyxLib.sky6RASCOMTele TELTheskyX = null;
-        private TheSky6Library.TheSkyRASCOMTele TELThesky6 = null;
-        private ASCOM.DriverAccess.Telescope TELAscom = null;
-        private bool Loop;
-        private int PIP;
-        private double RE_R, RE_D;
-        private int numPP;
-        private int MemAZ;
-        private int Target;
-        private TextBox GSC;
-        private NumericUpDown ExpTP;
-        private CheckBox WithoutSync, CheckSyncQuality, SyncOnlyFirst;
-        private int Mem_Mode_RAWMONO;
-        private int FSM;
-        private int numDD;
-        private bool Mode_APN;
-        private int Timer_WD;
-        private int ECrop;
-        private NumericUpDown TakeDarkExpo;
-        private int Timer_Test_Meriden;
-        private bool Flit_Fait;
-        private bool pre_pose;
-        private ComboBox ISO;
-        private bool PLE;
-        private bool Pas_de_Filtre;
-        private int VISO;
-        private int BinP;
-        private int NFP;
-        private int FIM;
-        private string[] FISO;
-        private bool Calibre_All;
-        private int FGM;
-        private bool this_is_first;
-        private bool Lancement;
-        private bool Deja_Detect_Flip;
-        private double Echant;
 
 
 

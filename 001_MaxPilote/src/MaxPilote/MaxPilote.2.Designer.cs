@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.Remoting.Channels;
 using ASCOM;
 using ASCOM.Astrometry;
-using ASCOM.Astrometry.AstroUtils;
 using ASCOM.DriverAccess;
 using ASCOM.Utilities;
 using GNS;

@@ -11,7 +11,6 @@ using ASCOM.DeviceInterface;
 using ASCOM.DriverAccess;
 using ASCOM.Utilities;
 using GNS;
-using MaxViewer;
 using MaxPiloteDll;
 
 

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
 using System.Resources;
-using ASCOM.Astrometry.NOVAS;
 
 namespace MaxPilote
 {

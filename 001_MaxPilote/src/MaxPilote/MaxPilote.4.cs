@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using ASCOM.DriverAccess;
 using ASCOM.Utilities;
 using MaxPiloteDll;
-using MaxViewer;
 
 namespace MaxPilote {
     public partial class MaxPilote : MyFromPage {

@@ -11,7 +11,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Xml.Serialization;
 using ASCOM.Utilities;
-using MaxSelector;
 using ASCOM.DeviceInterface;
 using ASCOM.DriverAccess;
 using MaxPiloteDll;

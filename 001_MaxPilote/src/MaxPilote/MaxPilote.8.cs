@@ -5,9 +5,7 @@ using System.Net.NetworkInformation;
 using ASCOM.DriverAccess;
 using ASCOM.Utilities;
 
-using MaxSelector;
 using MaxPiloteDll;
-using MaxViewer;
 
 namespace MaxPilote
 {

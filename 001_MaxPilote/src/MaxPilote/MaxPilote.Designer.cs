@@ -4,8 +4,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Interop;
-using System.Windows.Controls;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using MaxPiloteDll;

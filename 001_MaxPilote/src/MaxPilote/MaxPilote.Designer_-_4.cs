@@ -5,14 +5,9 @@
 namespace MaxPilote
 {
     using ASCOM.Astrometry;
-    using ASCOM.Astrometry.AstroUtils;
-    using ASCOM.Astrometry.NOVAS;
     using ASCOM.DriverAccess;
     using ASCOM.Utilities;
-    using ASCOM.Utilities.Exceptions;
     using MaxPiloteDll;
-    using MaxSelector;
-    using MaxViewer;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -17,9 +17,6 @@ using theskyxLib;
 using TheSky6Library;
 using MaxIm;
 
-using MaxSelect;
-using MaxSelector;
-using MaxView;
 
 using System.IO.Ports;
 
@@ -38,7 +35,6 @@ using System.Security.Policy;
 
 using System.Management;
 
-using MaxPilote2019.Properties;
 using AAG_CloudWatcher;
 
 using ASCOM.DeviceInterface;
@@ -1258,6 +1254,8 @@ namespace MaxPilote
 
         [DllImport("user32.dll")]
         public static extern void mouse_event(int dwFlags, int dx, int dy, int cButtons, int dwExtraInfo);
+        private const int MOUSEEVENTF_LEFTDOWN = 0x0002;
+        private const int MOUSEEVENTF_LEFTUP = 0x0004;
 
 
     }

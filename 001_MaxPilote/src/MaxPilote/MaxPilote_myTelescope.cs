@@ -7,8 +7,6 @@ using MaxPiloteDll;
 
 using ASCOM;
 using ASCOM.Astrometry;
-using ASCOM.Astrometry.AstroUtils;
-using ASCOM.Astrometry.NOVAS;
 
 namespace MaxPilote
 {

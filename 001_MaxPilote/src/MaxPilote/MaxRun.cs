@@ -22,8 +22,6 @@ using System.IO;
 
 using MaxPiloteDll;
 
-using MaxViewer;
-using MaxSelector;
 
 namespace MaxPilote
 {

@@ -1,0 +1,17 @@
+/*
+ * The tab page that MaxSuite builds from a page: it adopts the page's panel, docked to fill it.
+ */
+using System.Windows.Forms;
+
+namespace MaxPiloteDll
+{
+    public class MyTabPage : TabPage
+    {
+        public MyTabPage(MyFromPage page)
+        {
+            Text = page.Text.Length > 0 ? page.Text : page.Name;
+            page.pnl.Dock = DockStyle.Fill;
+            Controls.Add(page.pnl);
+        }
+    }
+}

@@ -16,7 +16,7 @@ namespace AAG_CloudWatcher
     [Guid("D2C848C3-DA5D-48F5-AFD4-C06468867901"), TypeIdentifier("ed96a9d4-0480-454b-9ebc-f0cb91d00610", "AAG_CloudWatcher.WindCond")]
     public enum WindCond
     {
-        WindUnknown,
+        WindCalm_or_Unknown,
         WindCalm,
         WindWindy,
         WindVeryWindy

@@ -633,7 +633,7 @@ namespace MaxPilote
                 {
                     try
                     {
-                        Type dispositifType = Type.GetTypeFromCLSID(new Guid("7923D933-7CCB-4EF3-BF99-E63856BF54C5"));
+                        Type dispositifType = typeof(theskyxLib.sky6Dome);
                         theskyxLib.sky6Dome domeA = (theskyxLib.sky6Dome)Activator.CreateInstance(dispositifType);
 
                         if (domeA.IsOpenComplete != 0)

@@ -433,10 +433,10 @@ namespace MaxPilote {
 		private void FOCC_Connect() {
 			try {
 				if (FOCC == null) {
-					FOCC = Type.GetTypeFromProgID("FocusMax.FocusControl");
+					FOCC = typeof(FocusMax.FocusControl);
 					FOCC_O = Activator.CreateInstance(FOCC);
 
-					FOCM = Type.GetTypeFromProgID("FocusMax.Focuser");
+					FOCM = typeof(FocusMax.Focuser);
 					FOCM_O = Activator.CreateInstance(FOCM);
 
 					string Ver = (string)FOCC.InvokeMember("Version", BindingFlags.GetProperty, null, FOCC_O, null);

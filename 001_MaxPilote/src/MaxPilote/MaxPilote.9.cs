@@ -711,7 +711,7 @@ namespace MaxPilote
 			{
 				if (FSM == 0)
 				{
-					var sky = (theskyxLib.sky6RASCOMTheSky)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("{0C6FB4D3-EFAE-4509-B93A-1A5F14363565}")));
+					var sky = new theskyxLib.sky6RASCOMTheSky();
 					sky.Connect();
 					for (i = j; i <= 20; i++)
 					{
@@ -725,7 +725,7 @@ namespace MaxPilote
 				}
                 if (FSM == 1)
                 {
-                    var sky = (TheSky6Library.TheSkyRASCOMTheSky)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("{391E4231-80B9-4A42-9284-6BD621755886}")));
+                    var sky = new TheSky6Library.TheSkyRASCOMTheSky();
                     sky.Connect();
                     for (i = j; i <= 20; i++)
                     {

@@ -257,8 +257,7 @@ namespace MaxPilote
                 CCDS.lAsynchronous = 0;
                 try { CCDS.TakeImage(); }
                 catch { }
-                Guid s = new Guid("733E0193-A8AF-4BEC-9EB2-5F84A15D9684"); Type ss = Type.GetTypeFromCLSID(s);
-                CCDSoftLib.Image image = (CCDSoftLib.Image)Activator.CreateInstance(ss);
+                CCDSoftLib.Image image = new CCDSoftLib.Image();
                 Timer_WD = 0;
                 image.AttachToActiveAutoguider();
                 GuiderImage = (int[,])image.DataArray;
@@ -303,8 +302,7 @@ namespace MaxPilote
                 try { CCDSTheskyX.TakeImage(); }
                 catch { }
 
-                Guid s = new Guid("7E27BA6D-4521-4593-929A-AB2E0089E1F3"); Type ss = Type.GetTypeFromCLSID(s);
-                theskyxLib.ccdsoftImage image = (theskyxLib.ccdsoftImage)Activator.CreateInstance(ss);
+                theskyxLib.ccdsoftImage image = new theskyxLib.ccdsoftImage();
                
                 Timer_WD = 0;
                 image.AttachToActiveAutoguider();

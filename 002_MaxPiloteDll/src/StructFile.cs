@@ -1,7 +1,7 @@
 /*
  * Reads a file of fixed-size records, each one laid out as the struct type given to the constructor
  * (sequential layout). GetNextStructureValue returns the next record boxed, or null once fewer bytes
- * than a whole record are left.
+ * than a whole record are left; WriteStructure appends one record.
  */
 using System;
 using System.IO;
@@ -39,6 +39,21 @@ namespace MaxPiloteDll
             {
                 handle.Free();
             }
+        }
+
+        public void WriteStructure(object value)
+        {
+            byte[] buffer = new byte[Marshal.SizeOf(SType)];
+            GCHandle handle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+            try
+            {
+                Marshal.StructureToPtr(value, handle.AddrOfPinnedObject(), false);
+            }
+            finally
+            {
+                handle.Free();
+            }
+            fs.Write(buffer, 0, buffer.Length);
         }
 
         public void Close()

@@ -50,6 +50,27 @@ namespace StandIns
         public int ReverseX { get; set; }
         public int lAsynchronous { get; set; }
 
+        public int RegulateTemperature { get; set; }
+        public double TemperatureSetPoint { get; set; }
+        public double Temperature { get { return StarField.Temperature(RegulateTemperature != 0, TemperatureSetPoint); } }
+        public double ThermalElectricCoolerPower { get { return StarField.CoolerPower(RegulateTemperature != 0, TemperatureSetPoint); } }
+        public int lNumberFilters { get { return StarField.FilterNames.Length; } }
+        public double FocusExposureTime { get; set; }
+
+        public void Connect()
+        {
+        }
+
+        public void focConnect()
+        {
+        }
+
+        // the host's focus run ends on the best position
+        public void AtFocus()
+        {
+            Sim.FocuserPosition = Sim.BestFocus;
+        }
+
         public double CalibrationVectorXPositiveXComponent { get; set; }
         public double CalibrationVectorXPositiveYComponent { get; set; }
         public double CalibrationVectorXNegativeXComponent { get; set; }
@@ -100,20 +121,11 @@ namespace CCDSoftLib
         public CdImageFrame Frame { get { return (CdImageFrame)FrameKind; } set { FrameKind = (int)value; } }
 
         void ICamera.Autoguide() { throw new NotImplementedException(); }
-        void ICamera.Connect() { throw new NotImplementedException(); }
-        void ICamera.AtFocus() { throw new NotImplementedException(); }
-        double ICamera.Temperature { get; }
-        double ICamera.ThermalElectricCoolerPower { get; }
         int ICamera.IsExposureComplete { get; }
-        int ICamera.lNumberFilters { get; }
         string ICamera.this[int lZeroBasedIndex] { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         int ICamera.GuideStarX { get; set; }
         int ICamera.GuideStarY { get; set; }
         int ICamera.AutoguiderAggressiveness { get; set; }
-        int ICamera.RegulateTemperature { get; set; }
-        double ICamera.TemperatureSetPoint { get; set; }
-        double ICamera.FocusExposureTime { get; set; }
-        void ICamera.focConnect() { throw new NotImplementedException(); }
         int ICamera.focIsConnected() { throw new NotImplementedException(); }
         int ICamera.focPosition() { throw new NotImplementedException(); }
         void ICamera.focMoveIn(int lSteps) { throw new NotImplementedException(); }

@@ -31,6 +31,16 @@ namespace MaxIm
         public short ReadoutMode { get; set; }
         public short Speed { get; set; }
         public bool CoolerOn { get; set; }
+        public double TemperatureSetpoint { get; set; }
+        public double Temperature { get { return StarField.Temperature(CoolerOn, TemperatureSetpoint); } set { } }
+        public short CoolerPower { get { return StarField.CoolerPower(CoolerOn, TemperatureSetpoint); } set { } }
+        public bool GuiderCoolerOn { get; set; }
+        public double GuiderTemperatureSetpoint { get; set; }
+        public double GuiderTemperature { get { return StarField.Temperature(GuiderCoolerOn, GuiderTemperatureSetpoint); } set { } }
+        public short GuiderCoolerPower { get { return StarField.CoolerPower(GuiderCoolerOn, GuiderTemperatureSetpoint); } set { } }
+        public object FilterNames { get { return StarField.FilterNames; } set { } }
+        // the host's camera events; the simulated link never drops, nor does its guide star fade
+        public event _CameraEvents_NotifyEventHandler Notify;
         public bool LinkEnabled { get; set; }
         public int EventMask { get; set; }
         public Document Document { get; set; } = new Document();
@@ -111,23 +121,15 @@ namespace MaxIm
             return a;
         }
 
-        double ICCDCamera.TemperatureSetpoint { get; set; }
         bool ICCDCamera.CanSetTemperature { get; set; }
-        double ICCDCamera.Temperature { get; set; }
         float ICCDCamera.GuiderXError { get; set; }
         float ICCDCamera.GuiderYError { get; set; }
-        object ICCDCamera.FilterNames { get; set; }
-        short ICCDCamera.CoolerPower { get; set; }
         bool ICCDCamera.AO7MirrorHome { get; set; }
         bool ICCDCamera.AOMirrorHome { get; set; }
         float ICCDCamera.GuiderAggressivenessX { get; set; }
         float ICCDCamera.GuiderAggressivenessY { get; set; }
         short ICCDCamera.MainCameraID { get; set; }
-        double ICCDCamera.GuiderTemperatureSetpoint { get; set; }
-        bool ICCDCamera.GuiderCoolerOn { get; set; }
-        short ICCDCamera.GuiderCoolerPower { get; set; }
         bool ICCDCamera.GuiderCanSetTemperature { get; set; }
-        double ICCDCamera.GuiderTemperature { get; set; }
         object ICCDCamera.ReadoutModes { get; set; }
         object ICCDCamera.Speeds { get; set; }
         bool ICCDCamera.GuiderAutoPierFlip { get; set; }

@@ -116,11 +116,15 @@ namespace StandIns
                     ra = double.Parse(tab[2], CultureInfo.InvariantCulture);
                     dec = double.Parse(tab[3], CultureInfo.InvariantCulture);
                     Precess(ref ra, ref dec, false);
+                    Selected = new[] { ra, dec };
                     return;
                 }
             }
             throw new ArgumentException("Object not found: " + name);
         }
+
+        // The object that the sky map shows selected: the last one found, in coordinates of the date.
+        public static double[] Selected;
 
         // The mount.
         static DateTime SlewEnd;

@@ -30,6 +30,11 @@ namespace StandIns
 
         // Flux factor per filter index (L, R, G, B, Ha); the others pass everything.
         static readonly double[] FilterFactor = { 1.0, 0.5, 0.6, 0.4, 0.05 };
+        public static readonly string[] FilterNames = { "L", "R", "G", "B", "Ha" };
+
+        // A regulated chip sits at its set point; one left alone at the ambient 20 C.
+        public static double Temperature(bool on, double setPoint) { return on ? setPoint : 20; }
+        public static short CoolerPower(bool on, double setPoint) { return (short)(on ? Math.Min(100, Math.Max(0, (20 - setPoint) * 2)) : 0); }
         const double Cell = 0.25;          // degrees: the sky is cut in cells of StarsPerCell stars each
         const int StarsPerCell = 40;
         const double Bias = 100, SkyRate = 20, Mag10Rate = 100000; // ADU, ADU/s per pixel, ADU/s of a 10th magnitude star

@@ -16,6 +16,14 @@ namespace TheSky6Library
     {
     }
 
+    public class ObjectInformation : theskyxLib.sky6ObjectInformation
+    {
+        public void Property(SkObjectInformationProperty property)
+        {
+            Property((theskyxLib.Sk6ObjectInformationProperty)(int)property);
+        }
+    }
+
     public class Raven
     {
     }

@@ -74,14 +74,22 @@ namespace theskyxLib
         public void GetObjectRaDec(string name) { Observatory.Find(name, out dObjectRa, out dObjectDec); }
     }
 
-    // Knows only the Sun's twilights, in local time (hours): START is the dawn, END the dusk.
+    // Knows the Sun's twilights, in local time (hours): START is the dawn, END the dusk; and where the
+    // selected object (the last one found) stands now. Throws when nothing is selected.
     public class sky6ObjectInformation
     {
         public object ObjInfoPropOut;
 
         public void Property(Sk6ObjectInformationProperty property)
         {
-            if (property == Sk6ObjectInformationProperty.sk6ObjInfoProp_TWIL_CIVIL_START)
+            if (property < Sk6ObjectInformationProperty.sk6ObjInfoProp_TWIL_CIVIL_START)
+            {
+                double az, alt;
+                Observatory.ToAzAlt(Observatory.Selected[0], Observatory.Selected[1], Sim.Latitude, Sim.Longitude, System.DateTime.UtcNow, out az, out alt);
+                double[] values = { Observatory.Selected[0], Observatory.Selected[1], 0, 0, az, alt };
+                ObjInfoPropOut = values[property - Sk6ObjectInformationProperty.sk6ObjInfoProp_RA_NOW];
+            }
+            else if (property == Sk6ObjectInformationProperty.sk6ObjInfoProp_TWIL_CIVIL_START)
                 ObjInfoPropOut = Observatory.SunCrossing(-6, true);
             else
                 ObjInfoPropOut = Observatory.SunCrossing(-18, property == Sk6ObjectInformationProperty.sk6ObjInfoProp_TWIL_ASTRON_START);
@@ -90,6 +98,10 @@ namespace theskyxLib
 
     public enum Sk6ObjectInformationProperty
     {
+        sk6ObjInfoProp_RA_NOW = 54,
+        sk6ObjInfoProp_DEC_NOW = 55,
+        sk6ObjInfoProp_AZM = 58,
+        sk6ObjInfoProp_ALT = 59,
         sk6ObjInfoProp_TWIL_CIVIL_START = 167,
         sk6ObjInfoProp_TWIL_ASTRON_START = 171,
         sk6ObjInfoProp_TWIL_ASTRON_END = 172

@@ -55,6 +55,18 @@ namespace StandIns
         public double Temperature { get { return StarField.Temperature(RegulateTemperature != 0, TemperatureSetPoint); } }
         public double ThermalElectricCoolerPower { get { return StarField.CoolerPower(RegulateTemperature != 0, TemperatureSetPoint); } }
         public int lNumberFilters { get { return StarField.FilterNames.Length; } }
+        public int GuideStarX { get; set; }
+        public int GuideStarY { get; set; }
+        public double GuideErrorX { get; set; }
+        public double GuideErrorY { get; set; }
+
+        // TakeImage returns once the exposure is over
+        public int IsExposureComplete { get { return 1; } }
+
+        // guiding holds the star where it is: no error
+        public void Autoguide()
+        {
+        }
         public double FocusExposureTime { get; set; }
 
         public void Connect()
@@ -120,18 +132,12 @@ namespace CCDSoftLib
 
         public CdImageFrame Frame { get { return (CdImageFrame)FrameKind; } set { FrameKind = (int)value; } }
 
-        void ICamera.Autoguide() { throw new NotImplementedException(); }
-        int ICamera.IsExposureComplete { get; }
         string ICamera.this[int lZeroBasedIndex] { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
-        int ICamera.GuideStarX { get; set; }
-        int ICamera.GuideStarY { get; set; }
         int ICamera.AutoguiderAggressiveness { get; set; }
         int ICamera.focIsConnected() { throw new NotImplementedException(); }
         int ICamera.focPosition() { throw new NotImplementedException(); }
         void ICamera.focMoveIn(int lSteps) { throw new NotImplementedException(); }
         string ICamera.Status { get; set; }
-        double ICamera.GuideErrorX { get; set; }
-        double ICamera.GuideErrorY { get; set; }
         double ICamera.MaximumPixel { get; }
     }
 
@@ -164,7 +170,11 @@ namespace CCDSoftLib
             shot = null;
         }
 
-        void IImage.SaveAs(CdSaveAs Type, int Param) { throw new NotImplementedException(); }
+        // every format is written as the stand-in's 16-bit FITS
+        public void SaveAs(CdSaveAs Type, int Param = 0)
+        {
+            Save();
+        }
         object IImage.this[string Keyword] { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
     }
 }

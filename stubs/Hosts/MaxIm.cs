@@ -54,6 +54,7 @@ namespace MaxIm
         public bool Expose(double Duration, short Light, object Filter = null)
         {
             image = StarField.Expose(false, BinX, BinY, StartX, StartY, NumX, NumY, Duration, this.Filter, Light != 0);
+            Document.Shot = image;
             ExposureTime = (short)Duration;
             ready = DateTime.Now.AddSeconds(Duration);
             return true;
@@ -89,6 +90,21 @@ namespace MaxIm
         {
         }
 
+        // tracking holds the star where it is: no error, until GuiderStop
+        public float GuiderXError { get; set; }
+        public float GuiderYError { get; set; }
+
+        public bool GuiderTrack(double Duration)
+        {
+            guiderEnd = DateTime.MaxValue;
+            return true;
+        }
+
+        public bool GuiderMoveStar(double X, double Y)
+        {
+            return true;
+        }
+
         public bool GuiderExpose(double Duration)
         {
             guide = StarField.Expose(true, GuiderBinning, GuiderBinning, 0, 0, GuiderXSize, GuiderYSize, Duration, 0, true);
@@ -122,8 +138,6 @@ namespace MaxIm
         }
 
         bool ICCDCamera.CanSetTemperature { get; set; }
-        float ICCDCamera.GuiderXError { get; set; }
-        float ICCDCamera.GuiderYError { get; set; }
         bool ICCDCamera.AO7MirrorHome { get; set; }
         bool ICCDCamera.AOMirrorHome { get; set; }
         float ICCDCamera.GuiderAggressivenessX { get; set; }
@@ -133,23 +147,23 @@ namespace MaxIm
         object ICCDCamera.ReadoutModes { get; set; }
         object ICCDCamera.Speeds { get; set; }
         bool ICCDCamera.GuiderAutoPierFlip { get; set; }
-        bool ICCDCamera.GuiderTrack(double Duration) { throw new NotImplementedException(); }
-        bool ICCDCamera.GuiderMoveStar(double X, double Y) { throw new NotImplementedException(); }
         bool ICCDCamera.SetFITSKey(object Key, object Value) { throw new NotImplementedException(); }
     }
 
     public class Document : IDocument
     {
         public string DisplayName { get; set; }
+        internal Shot Shot;
 
         // the stand-in's frames are monochrome already
         public void ConvertToMono()
         {
         }
 
-        void IDocument.SaveFile(object FilePath, ImageFormatType FileFormat, bool AutoStretch, object SizeFormat, object CompressionType)
+        // every format is written as the stand-in's 16-bit FITS
+        public void SaveFile(object FilePath, ImageFormatType FileFormat, bool AutoStretch, object SizeFormat = null, object CompressionType = null)
         {
-            throw new NotImplementedException();
+            StarField.Save(Shot, (string)FilePath);
         }
     }
 

@@ -68,7 +68,11 @@ namespace theskyxLib
 
         object IccdsoftImage.FITSKeyword(string p_qsKeyword) { throw new NotImplementedException(); }
         void IccdsoftImage.setFITSKeyword(string p_qsKeyword, object p_Value) { throw new NotImplementedException(); }
-        int IccdsoftImage.SaveAs(int p_Type, object p_Param) { throw new NotImplementedException(); }
+        // every format is written as the stand-in's 16-bit FITS
+        public int SaveAs(int p_Type, object p_Param = null)
+        {
+            return Save();
+        }
         double IccdsoftImage.averagePixelValue() { throw new NotImplementedException(); }
     }
 

@@ -20,15 +20,18 @@ namespace MaxPilote.Tests
         readonly string folder = Path.Combine(Path.GetTempPath(), "maxviewer" + Guid.NewGuid().ToString("n"));
         readonly string savedIni = File.Exists(Ini) ? File.ReadAllText(Ini) : null;
         Form form;
+        MaxViewer page;
 
         public MaxViewerTests()
         {
             Directory.CreateDirectory(folder);
+            // Mono's file dialogs start on the desktop folder, which a machine without a desktop lacks
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         public void Dispose()
         {
-            if (form != null) form.Dispose();
+            Dispose_Page();
             Directory.Delete(folder, true);
             if (savedIni != null) File.WriteAllText(Ini, savedIni);
             else File.Delete(Ini);
@@ -72,9 +75,9 @@ namespace MaxPilote.Tests
 
         MaxViewer Host(string settings)
         {
-            if (form != null) form.Dispose();
+            Dispose_Page();
             if (settings != null) File.WriteAllText(Ini, "[MAXVIEWER]\r\n" + settings);
-            MaxViewer page = new MaxViewer();
+            page = new MaxViewer();
             form = new Form();
             form.ClientSize = new Size(979, 681);
             TabControl tabs = new TabControl();
@@ -84,6 +87,14 @@ namespace MaxPilote.Tests
             form.Show();
             page.LoadA();
             return page;
+        }
+
+        // The window goes, and the page's timer, which lives until the program ends, stops.
+        void Dispose_Page()
+        {
+            if (form == null) return;
+            form.Dispose();
+            ((Timer)Suite.Field(page, "timer1")).Stop();
         }
 
         // A user's click on the file of the list, then the wait for the end of its load.
@@ -115,17 +126,11 @@ namespace MaxPilote.Tests
         // Plays the user in the next Save As dialog: types the name and clicks Save.
         static void AnswerSaveAs(string fileName)
         {
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += (sender, e) =>
+            Ui.Answer("Save As", dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save As");
-                if (dialog == null) return;
-                timer.Dispose();
-                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = fileName;
+                dialog.Controls.OfType<ComboBox>().First(c => c.Text == "" || c.Text == fileName).Text = fileName;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            };
-            timer.Start();
+            });
         }
 
         [Fact]
@@ -275,7 +280,7 @@ namespace MaxPilote.Tests
         public void SettingsWrittenByCloseWAreReadBackByLoadA()
         {
             File.Delete(Ini);
-            MaxViewer page = Host(null);
+            Host(null);
             Assert.Equal("[MAXVIEWER]\r\n", File.ReadAllText(Ini));
             WindowsExplorer.ExplorerTree explorer = Find<WindowsExplorer.ExplorerTree>("explorer1");
             Assert.Equal("C:\\", explorer.SelectedPath);
@@ -287,7 +292,7 @@ namespace MaxPilote.Tests
             Find<Button>("UpDown").PerformClick();
             page.CloseW();
 
-            page = Host(null);
+            Host(null);
             Assert.Equal(folder, Find<WindowsExplorer.ExplorerTree>("explorer1").SelectedPath);
             Assert.Equal(folder + "/bias.fit", page.File_Bias);
             Assert.True(Find<CheckBox>("HotPixelFilter").Checked);

@@ -19,6 +19,8 @@ namespace MaxPilote.Tests
         static readonly string[] Settings = { "MaxPilote.ini", "MaxPilote.dat", "Maxvierwer.ini", "MaxCDD.ini", "MaxFTP.ini" };
         public MaxSuite Form;
         public global::MaxPilote.MaxPilote Page;
+        // the page sets the thread's UI culture from its language; the other tests run in the first one
+        readonly System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
 
         public Suite(params string[] keys)
         {
@@ -58,9 +60,15 @@ namespace MaxPilote.Tests
             return Ui.Find<T>(Page.pnl, name);
         }
 
+        // Clicks a button of the page as a user does: its tabs are brought to front first.
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Button b = Get<Button>(button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            Assert.True(b.CanSelect, button + " cannot be clicked");
+            b.PerformClick();
         }
 
         // A control of the window's own bar (page buttons, language, colours...)
@@ -73,14 +81,19 @@ namespace MaxPilote.Tests
         public bool Logged(string text, int milliseconds = 20000)
         {
             ListBox console = Get<ListBox>("Console1");
-            return Ui.WaitFor(() => console.Items.Cast<object>().Any(l => l.ToString().Contains(text)), milliseconds);
+            bool found = Ui.WaitFor(() => console.Items.Cast<object>().Any(l => l.ToString().Contains(text)), milliseconds);
+            if (!found) Console.WriteLine("CONSOLE>> " + string.Join("\n", console.Items.Cast<object>()));
+            return found;
         }
 
+        // Closes the window; the pages' timers, which live until the program ends, are stopped too.
         public void Close()
         {
             Thread sequencer = (Thread)this["thread2"];
             Form.Close();
             Form.Dispose();
+            foreach (string page in new[] { "mv", "mv3" })
+                ((System.Windows.Forms.Timer)Field(Field(Form, page), "timer1")).Stop();
             Assert.True(sequencer.Join(10000), "the sequencer did not end");
         }
 
@@ -88,6 +101,7 @@ namespace MaxPilote.Tests
         {
             if (!Form.IsDisposed) Close();
             foreach (string f in Settings) File.Delete(Path.Combine(ExeDir, f));
+            Thread.CurrentThread.CurrentUICulture = culture;
         }
     }
 }

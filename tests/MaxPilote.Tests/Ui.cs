@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -41,6 +43,22 @@ namespace MaxPilote.Tests
         {
             control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });
+        }
+
+        // Plays the user in the next dialog titled title once it has been up a second (Mono's file
+        // dialogs fill their list meanwhile), again at each tick until it has closed.
+        public static void Answer(string title, Action<Form> act)
+        {
+            Timer timer = new Timer();
+            int seen = 0;
+            timer.Interval = 200;
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
+                if (dialog != null && ++seen > 5) act(dialog);
+                else if (dialog == null && seen > 0) timer.Dispose();
+            };
+            timer.Start();
         }
 
         public static void Pointer(Control control, Point p)

@@ -123,6 +123,13 @@ namespace MaxPilote
             if (PhaseTemp2 != 0 && TimerTemp2 == 0) PhaseTemp2 = Temp_Step(2, PhaseTemp2);
         }
 
+        // Le timer relit les reglages des series (FLec) : guidage, binning, filtres, temps
+        private void Read_Settings()
+        {
+            FLec = true;
+            while (Loop && FLec) Thread.Sleep(100);
+        }
+
         private void Connected_Icon(Button b)
         {
             b.BackColor = Color.LightGreen;
@@ -605,6 +612,7 @@ namespace MaxPilote
         private void School_Guider()
         {
             Stop_Guider(true, false);
+            Read_Settings();
             GT = (double)VGuideT[1, ATarget];
             if (Calibre_Guider(true)) return;
             try
@@ -788,8 +796,7 @@ namespace MaxPilote
         {
             Lit_Serie();
             if (!IsCheck || Done >= ToDo) return 0;
-            FLec = true;
-            while (Loop && FLec) Thread.Sleep(100);
+            Read_Settings();
             Add_Text(3, "Serie " + Serie + " : " + (Pas_de_Filtre ? "" : Filtre[NF[Serie]] + " ") + VExpT[Serie, kt] + "s x " + ToDo);
             Test_SQM();
             if (!All_Is_Ok()) return 2;
@@ -1224,8 +1231,7 @@ namespace MaxPilote
             NumericUpDown[] A5 = { ADUFlat1, ADUFlat2, ADUFlat3, ADUFlat4, ADUFlat5, ADUFlat6, ADUFlat7 };
             PhaseSec = 4;
             FTarget = 4;
-            FLec = true;
-            while (Loop && FLec) Thread.Sleep(100);
+            Read_Settings();
             for (int i = 1; i <= 7 && All_Is_Ok(); i++)
             {
                 if (!S4[i - 1].Checked) continue;
@@ -1234,8 +1240,7 @@ namespace MaxPilote
                     if (!Take_Calib(TE[i], (double)E4[i - 1].Value, NB[i], 0, "Dark", TE[i] == 0 ? "Bias" : "Dark")) return;
             }
             FTarget = 5;
-            FLec = true;
-            while (Loop && FLec) Thread.Sleep(100);
+            Read_Settings();
             Run_Script(VBS_StartFlat.Text);
             if (GotoFlat.Checked) GotoRADEC(RA5, DEC5, 3);
             for (int i = 1; i <= 7 && All_Is_Ok(); i++)

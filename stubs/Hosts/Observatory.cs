@@ -130,7 +130,20 @@ namespace StandIns
         static DateTime SlewEnd;
         public static bool Tracking = true, Parked, PierWest;
 
-        public static bool Slewing { get { return DateTime.UtcNow < SlewEnd; } }
+        public static bool Slewing { get { AutoFlip(); return DateTime.UtcNow < SlewEnd; } }
+
+        // A tracking mount flips by itself when its object crosses the meridian: a longer slew that
+        // ends on the other side of the pier.
+        static void AutoFlip()
+        {
+            if (!Tracking || Parked || DateTime.UtcNow < SlewEnd) return;
+            double ra, dec;
+            Now(out ra, out dec);
+            bool west = Hours(Lst(DateTime.UtcNow, Sim.Longitude) - ra) > 12;
+            if (west == PierWest) return;
+            PierWest = west;
+            SlewEnd = DateTime.UtcNow + TimeSpan.FromSeconds(6);
+        }
 
         public static void Now(out double ra, out double dec)
         {

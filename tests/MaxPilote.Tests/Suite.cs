@@ -20,7 +20,10 @@ namespace MaxPilote.Tests
         public MaxSuite Form;
         public global::MaxPilote.MaxPilote Page;
 
-        public Suite(params string[] keys)
+        public Suite(params string[] keys) : this(null, keys) { }
+
+        // ftpList: the MaxFTP.ini written beside the exe (the files the SQM upload sends).
+        public Suite(string ftpList, string[] keys)
         {
             foreach (string f in Settings) File.Delete(Path.Combine(ExeDir, f));
             File.Copy("MaxPilote.ini", Path.Combine(ExeDir, "MaxPilote.ini"));
@@ -29,6 +32,7 @@ namespace MaxPilote.Tests
             foreach (string k in keys)
                 ini.AddSetting("MAXPILOTE", k.Split('=')[0], k.Substring(k.IndexOf('=') + 1));
             ini.SaveSettings();
+            if (ftpList != null) File.WriteAllText(Path.Combine(ExeDir, "MaxFTP.ini"), ftpList);
             Start();
         }
 
@@ -58,9 +62,13 @@ namespace MaxPilote.Tests
             return Ui.Find<T>(Page.pnl, name);
         }
 
+        // Shows the tab pages that hold the button first, as a user does.
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Button b = Get<Button>(button);
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            b.PerformClick();
         }
 
         // A control of the window's own bar (page buttons, language, colours...)
@@ -74,6 +82,28 @@ namespace MaxPilote.Tests
         {
             ListBox console = Get<ListBox>("Console1");
             return Ui.WaitFor(() => console.Items.Cast<object>().Any(l => l.ToString().Contains(text)), milliseconds);
+        }
+
+        // Acts on the dialog of type T once shown: start it before the click that opens it (the timer
+        // keeps ticking during ShowDialog). A failing act closes the dialog rather than leave it open.
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                try
+                {
+                    act(dialog);
+                }
+                catch
+                {
+                    dialog.Close();
+                }
+            };
+            timer.Start();
         }
 
         public void Close()

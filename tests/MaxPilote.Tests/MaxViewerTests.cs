@@ -126,11 +126,11 @@ namespace MaxPilote.Tests
         // Plays the user in the next Save As dialog: types the name and clicks Save.
         static void AnswerSaveAs(string fileName)
         {
-            Ui.Answer("Save As", dialog =>
+            Ui.Answer<Form>(dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().First(c => c.Text == "" || c.Text == fileName).Text = fileName;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            });
+            }, "Save As");
         }
 
         [Fact]

@@ -126,11 +126,11 @@ namespace MaxPilote.Tests
             Assert.True(Ui.WaitFor(() => File.Exists(picture)));
 
             Observatory.Slew(10, 10);
-            Ui.Answer("Select a FIT file", d =>
+            Ui.Answer<Form>(d =>
             {
-                d.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = picture;
+                d.Controls.OfType<ComboBox>().First(c => c.Text == "" || c.Text == picture).Text = picture;
                 d.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            });
+            }, "Select a FIT file");
             s.Click("FitFile1");
             Assert.True(Ui.WaitFor(() => Math.Abs(Slot("VRA")[1] - 5.2782) < 0.02 && Math.Abs(Slot("VDEC")[1] - 46.0) < 0.2));
         }
@@ -170,7 +170,7 @@ namespace MaxPilote.Tests
             Connect("CImageur", "CSkyMap");
             Observatory.Slew(5.2782, 46.0);
             s.Click("Enable_All_Session");
-            Ui.Answer("The Question", d => d.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick());
+            Ui.Answer<Form>(d => d.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(), "The Question");
             s.Click("Schooll_Start_Now");
             Assert.True(s.Logged("Save calibration CALIBRATION.bin"));
             MaxIm.CCDCamera camera = (MaxIm.CCDCamera)s["MaxCam"];

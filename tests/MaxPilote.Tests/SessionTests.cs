@@ -123,10 +123,10 @@ namespace MaxPilote.Tests
             Target(1, "Vega", 0, 20, "a");
             Run();
             Assert.True(s.Logged("Save ", 60000));
-            Ui.Answer("Stop the session", d =>
+            Ui.Answer<MaxPiloteDll.Stop_Setup>(d =>
             {
-                ((CheckBox)d.Controls.Find("CPark", false)[0]).Checked = false;
-                d.Controls.OfType<Button>().First(b => b.Name == "StopB").PerformClick();
+                Ui.Find<CheckBox>(d, "CPark").Checked = false;
+                Ui.Find<Button>(d, "StopB").PerformClick();
             });
             s.Click("Stop_Now");
             Assert.True(s.Logged("End of session", 30000));

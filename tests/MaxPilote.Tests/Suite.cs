@@ -22,7 +22,10 @@ namespace MaxPilote.Tests
         // the page sets the thread's UI culture from its language; the other tests run in the first one
         readonly System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
 
-        public Suite(params string[] keys)
+        public Suite(params string[] keys) : this(null, keys) { }
+
+        // ftpList: the MaxFTP.ini written beside the exe (the files the SQM upload sends).
+        public Suite(string ftpList, string[] keys)
         {
             foreach (string f in Settings) File.Delete(Path.Combine(ExeDir, f));
             File.Copy("MaxPilote.ini", Path.Combine(ExeDir, "MaxPilote.ini"));
@@ -31,6 +34,7 @@ namespace MaxPilote.Tests
             foreach (string k in keys)
                 ini.AddSetting("MAXPILOTE", k.Split('=')[0], k.Substring(k.IndexOf('=') + 1));
             ini.SaveSettings();
+            if (ftpList != null) File.WriteAllText(Path.Combine(ExeDir, "MaxFTP.ini"), ftpList);
             Start();
         }
 

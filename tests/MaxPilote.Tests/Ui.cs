@@ -45,18 +45,27 @@ namespace MaxPilote.Tests
                 .Invoke(control, new object[] { e });
         }
 
-        // Plays the user in the next dialog titled title once it has been up a second (Mono's file
-        // dialogs fill their list meanwhile), again at each tick until it has closed.
-        public static void Answer(string title, Action<Form> act)
+        // Plays the user in the next dialog of type T (and title, when given) once it has been up a
+        // second (Mono's file dialogs fill their list meanwhile), again at each tick until it has
+        // closed; an act that fails closes the dialog rather than leave the test waiting.
+        public static void Answer<T>(Action<T> act, string title = null) where T : Form
         {
             Timer timer = new Timer();
             int seen = 0;
             timer.Interval = 200;
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
-                if (dialog != null && ++seen > 5) act(dialog);
-                else if (dialog == null && seen > 0) timer.Dispose();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => title == null || f.Text == title);
+                if (dialog == null && seen > 0) timer.Dispose();
+                if (dialog == null || ++seen <= 5) return;
+                try
+                {
+                    act(dialog);
+                }
+                catch
+                {
+                    dialog.Close();
+                }
             };
             timer.Start();
         }

@@ -48,7 +48,7 @@ namespace MaxPilote.Tests
             s.Get<NumericUpDown>("Target_Id").Value = k;
             s.Get<TextBox>("NameFile1").Text = name;
             s.Click("Find1");
-            Assert.True(s.Logged("New Target"));
+            Assert.True(Ui.WaitFor(() => ((double[])s["VRA"])[k] != 0));
             for (int i = 1; i <= 10; i++)
                 s.Get<CheckBox>("Serie" + i).Checked = 3 * (i - 1) < series.Length;
             for (int i = 0; i < series.Length; i += 3)

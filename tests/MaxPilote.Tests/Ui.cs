@@ -52,11 +52,16 @@ namespace MaxPilote.Tests
         {
             Timer timer = new Timer();
             int seen = 0;
+            T dialog = null;
             timer.Interval = 200;
             timer.Tick += (sender, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => title == null || f.Text == title);
-                if (dialog == null && seen > 0) timer.Dispose();
+                if (dialog != null && !Application.OpenForms.Cast<Form>().Contains(dialog))
+                {
+                    timer.Dispose();
+                    return;
+                }
+                dialog = dialog ?? Application.OpenForms.OfType<T>().FirstOrDefault(f => title == null || f.Text == title);
                 if (dialog == null || ++seen <= 5) return;
                 try
                 {

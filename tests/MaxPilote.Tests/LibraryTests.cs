@@ -132,8 +132,9 @@ namespace MaxPilote.Tests
                 Control picBox = Ui.Find<PictureBox>(box, "PicBox");
                 Ui.Raise(picBox, "OnMouseEnter", EventArgs.Empty);
                 Form info = Application.OpenForms.OfType<Info>().Single();
-                Point star = new Point((int)(100.5 * box.m_ZoomFactor) - (int)(box.m_Origin.X * box.m_ZoomFactor),
-                    (int)(100.5 * box.m_ZoomFactor) - (int)(box.m_Origin.Y * box.m_ZoomFactor));
+                Point origin = box.m_Origin;
+                Point star = new Point((int)(100.5 * box.m_ZoomFactor) - (int)(origin.X * box.m_ZoomFactor),
+                    (int)(100.5 * box.m_ZoomFactor) - (int)(origin.Y * box.m_ZoomFactor));
                 Ui.Pointer(picBox, star);
                 Assert.Equal("X:100 , Y:100", Ui.Find<Label>(info, "LPosition").Text);
                 Assert.Equal("Max : 21000", Ui.Find<Label>(info, "LMaxi").Text);

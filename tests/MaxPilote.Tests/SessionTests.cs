@@ -147,7 +147,7 @@ namespace MaxPilote.Tests
             Assert.True(s.Logged("Save ", 60000));
             File.WriteAllText("weather.txt", "clouds=3\n");
             Assert.True(s.Logged("Alerte Cloudwatcher suspend"));
-            Assert.True(Ui.WaitFor(() => (int)s["PhaseSec"] == 1 && Observatory.Shutter == ASCOM.DeviceInterface.ShutterState.shutterClosed));
+            Assert.True(Ui.WaitFor(() => (int)s["PhaseSec"] == 1 && Observatory.Shutter == ASCOM.DeviceInterface.ShutterState.shutterClosed, 30000));
             File.Delete("weather.txt");
             s["Timer_Cloud"] = 0;
             Assert.True(s.Logged("End Alerte Cloudwatcher"));

@@ -29,6 +29,12 @@ namespace MaxPilote
                     else
                     {
                         Do_Flags();
+                        // reprise apres Recom_All ou Select_Next_Serie
+                        if (PhaseSec == 6 && Timer_Test_ADU == 0 && FSession && !Suspend_Mode && FTarget == 1)
+                            Run_Session(VTarget, true);
+                        // fin de nuit : le timer a eu le temps de tout fermer
+                        if (CloseOk && PhaseTemp == 0 && PhaseTemp2 == 0 && DateTime.Now > CloseOk_Time)
+                            CloseOk = false;
                     }
                 }
                 catch { }
@@ -106,12 +112,6 @@ namespace MaxPilote
                 Time_to_Open_Dome = false;
                 Open_Dome_Now();
             }
-            // reprise apres Recom_All ou Select_Next_Serie
-            if (PhaseSec == 6 && Timer_Test_ADU == 0 && FSession && !Suspend_Mode && FTarget == 1)
-                Run_Session(VTarget, true);
-            // fin de nuit : le timer a eu le temps de tout fermer
-            if (CloseOk && PhaseTemp == 0 && PhaseTemp2 == 0 && DateTime.Now > CloseOk_Time)
-                CloseOk = false;
             Service();
         }
 
@@ -704,6 +704,8 @@ namespace MaxPilote
             if (!FSession) return;
             if (!resume)
             {
+                // les connexions demandees avant le depart (Enable_All_Session, boutons)
+                Do_Flags();
                 PhaseSec = 1;
                 FTarget = 1;
                 Serie = 1;

@@ -618,8 +618,20 @@ namespace MaxPilote
             try
             {
                 Calcul_Vector(false);
-                Convert_RD_AZ(VRA[ATarget], VDEC[ATarget]);
-                int T = RE_Az < 180 ? 0 : 1;
+                double tazi = 0;
+                if (FSM == 0 && TELTheskyX != null)
+                {
+                    TELTheskyX.GetAzAlt();
+                    tazi = TELTheskyX.dAz;
+                }
+                else if (FSM == 1 && TELThesky6 != null)
+                {
+                    TELThesky6.GetAzAlt();
+                    tazi = TELThesky6.dAz;
+                }
+                else if (TELAscom != null)
+                    tazi = TELAscom.Azimuth;
+                int T = tazi < 180 ? 0 : 1;
                 Vecteur V = SaveV[T];
                 V.MinAz = T * 180;
                 V.MaxAz = T * 180 + 180;

@@ -4,11 +4,12 @@ using SxSdkDll;
 namespace SxSdkExample
 {
     // Opens the first Starlight Xpress camera, prints what readInfoPack returns, takes one image
-    // with makeImage and prints its size and mean value.
+    // with makeImage, binned as the first argument asks (1 by default), and prints its size and mean value.
     class Program
     {
-        static int Main()
+        static int Main(string[] args)
         {
+            ushort binning = args.Length > 0 ? ushort.Parse(args[0]) : (ushort)1;
             IntPtr[] handles = new IntPtr[20];
             if (SxSDKAccess.sxOpen(handles) < 1)
             {
@@ -26,15 +27,15 @@ namespace SxSdkExample
             exposure.camHandle = cam;
             exposure.imageWidth = (ushort)info.imageWidth;
             exposure.imageHeight = (ushort)info.imageHeight;
-            exposure.xBin = 1;
-            exposure.yBin = 1;
+            exposure.xBin = binning;
+            exposure.yBin = binning;
             exposure.exposureTime = 1000;
-            short[] pixels = new short[info.imageWidth * info.imageHeight];
+            short[] pixels = new short[(info.imageWidth / binning) * (info.imageHeight / binning)];
             sxImage.makeImage(exposure, ref pixels);
             double sum = 0;
             foreach (short p in pixels)
                 sum += (ushort)p;
-            Console.WriteLine("Image: " + exposure.imageWidth + " x " + exposure.imageHeight + ", mean " + (sum / pixels.Length).ToString("0.0"));
+            Console.WriteLine("Image: " + exposure.imageWidth / binning + " x " + exposure.imageHeight / binning + ", mean " + (sum / pixels.Length).ToString("0.0"));
             SxSDKAccess.sxClose(cam);
             return 0;
         }

@@ -37,7 +37,7 @@ namespace SxSdkDll
             int numberOfPixels = 0;
             int returnValue = 0;
 
-            numberOfPixels = exposureInfo.imageWidth * exposureInfo.imageHeight;
+            numberOfPixels = (exposureInfo.imageWidth / exposureInfo.xBin) * (exposureInfo.imageHeight / exposureInfo.yBin);
 
             returnValue = SxSDKAccess.sxClearPixels(exposureInfo.camHandle, (ushort)0, (ushort)(exposureInfo.useGuider ? 1 : 0));
 

@@ -1,9 +1,9 @@
 /*
  * Stand-in for WindowsExplorer.ExplorerTree, the third-party folder-tree control that the MaxViewer
  * page shows above its file list. It is a tree of the machine's folders, read as the nodes open,
- * under an address bar that shows the selected path. A folder chosen by the user (in the tree, or
- * typed in the address bar and confirmed with Enter) raises PathChanged; a path set from code
- * (SelectedPath, setCurrentPath) raises nothing. The toolbar and the My Documents, Favorites and
+ * under an address bar that shows the selected path. Each change of folder raises PathChanged: one
+ * chosen by the user (in the tree, or typed in the address bar and confirmed with Enter) or set
+ * from code (SelectedPath, setCurrentPath). The toolbar and the My Documents, Favorites and
  * Network entries of the control are not drawn here; their flags are only kept.
  */
 using System;
@@ -79,6 +79,7 @@ namespace WindowsExplorer
             fromCode = true;
             tree.SelectedNode = node;
             fromCode = false;
+            if (PathChanged != null) PathChanged(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -136,7 +137,6 @@ namespace WindowsExplorer
         {
             if (e.KeyCode != Keys.Enter) return;
             setCurrentPath(address.Text);
-            if (PathChanged != null) PathChanged(this, EventArgs.Empty);
         }
     }
 }

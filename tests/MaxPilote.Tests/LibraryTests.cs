@@ -68,7 +68,7 @@ namespace MaxPilote.Tests
         }
 
         [Fact]
-        public void SxMakeImageGrowsWithExposureTime()
+        public void SxMakeImageGrowsWithExposureTimeAndFillsTheBinnedFrame()
         {
             sxExposurePack pack = new sxExposurePack();
             pack.camHandle = OpenCamera();
@@ -85,6 +85,13 @@ namespace MaxPilote.Tests
             sxImage.makeImage(pack, ref longFrame);
             Assert.True(longFrame.Average(p => (ushort)p) > shortFrame.Average(p => (ushort)p));
             Assert.Equal(longFrame.Max(p => (ushort)p), (ushort)longFrame[50 * 100 + 50]);
+
+            // binned 2x2, the frame holds a quarter of the pixels, all read
+            pack.xBin = 2;
+            pack.yBin = 2;
+            short[] binned = new short[50 * 50];
+            sxImage.makeImage(pack, ref binned);
+            Assert.True(binned.All(p => (ushort)p >= 1000));
         }
 
         [Fact]

@@ -212,6 +212,41 @@ namespace MaxPilote.Tests
         }
 
         [Fact]
+        public void FilesButtonKeepsTheNamesChosenInTheCalibrationDialog()
+        {
+            Host("save_directory=" + folder + "\r\nFILEBIAS=" + folder + "/bias.fit\r\n");
+            string dark = Path.Combine(folder, "dark.fit");
+            Ui.Answer<Calib_File>(dialog =>
+            {
+                Ui.Find<TextBox>(dialog, "FDark").Text = dark;
+                Ui.Find<Button>(dialog, "button2").PerformClick();
+            });
+            Find<Button>("File_Calib").PerformClick();
+            Assert.Equal(dark, page.File_Dark);
+            Assert.Equal(folder + "/bias.fit", page.File_Bias);
+        }
+
+        [Fact]
+        public void JumpButtonListsTheFilesOfTheNightFolder()
+        {
+            string night = Path.Combine(folder, "night"), settings = Path.Combine(Suite.ExeDir, "MaxPilote.ini");
+            Directory.CreateDirectory(night);
+            WriteFit(Path.Combine(night, "vega.fit"), 8, 8, Sky);
+            File.WriteAllText(settings, "[MAXPILOTE]\r\nsave_directory=" + night + "\r\n");
+            try
+            {
+                Open();
+                Find<Button>("button2").PerformClick();
+                ListView list = Find<ListView>("listView1");
+                Assert.True(Ui.WaitFor(() => list.Items.Cast<ListViewItem>().Select(i => i.Text).SequenceEqual(new[] { "VEGA.FIT" })));
+            }
+            finally
+            {
+                File.Delete(settings);
+            }
+        }
+
+        [Fact]
         public void InvertAndRotateTheDisplayedPicture()
         {
             ZoomBox zoom = Open();

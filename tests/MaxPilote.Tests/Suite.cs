@@ -90,11 +90,12 @@ namespace MaxPilote.Tests
             return found;
         }
 
-        // Closes the window; the pages' timers, which live until the program ends, are stopped too.
+        // Closes the window unless it closed itself; the pages' timers, which live until the program
+        // ends, are stopped too.
         public void Close()
         {
             Thread sequencer = (Thread)this["thread2"];
-            Form.Close();
+            if (!Form.IsDisposed) Form.Close();
             Form.Dispose();
             foreach (string page in new[] { "mv", "mv3" })
                 ((System.Windows.Forms.Timer)Field(Field(Form, page), "timer1")).Stop();
@@ -103,7 +104,7 @@ namespace MaxPilote.Tests
 
         public void Dispose()
         {
-            if (!Form.IsDisposed) Close();
+            Close();
             foreach (string f in Settings) File.Delete(Path.Combine(ExeDir, f));
             Thread.CurrentThread.CurrentUICulture = culture;
         }

@@ -124,7 +124,7 @@ namespace MaxPilote.Tests
         }
 
         // The update refused hides the button; accepted, it backs up MaxPilote.exe and MaxPilote.ini beside
-        // the exe under the version's name, then fails to start Update.exe (none here) and stays open.
+        // the exe under the version's name, then starts Update.exe (the stand-in built beside it) and closes.
         [Fact]
         public void UpdateButtonAndTheBackupsWhenTheUpdateIsAccepted()
         {
@@ -145,11 +145,12 @@ namespace MaxPilote.Tests
                     Assert.False(File.Exists(backup + ".ini"));
                     s.Page.CUpdate = true;
                     Assert.True(Ui.WaitFor(() => update.Visible));
+                    string settings = File.ReadAllText(Path.Combine(Suite.ExeDir, "MaxPilote.ini"));
                     Ui.Answer<Update>(d => Ui.Find<Button>(d, "button1").PerformClick());
                     update.PerformClick();
                     Assert.Equal(File.ReadAllBytes(exe), File.ReadAllBytes(backup + ".exe"));
-                    Assert.Equal(File.ReadAllText(Path.Combine(Suite.ExeDir, "MaxPilote.ini")), File.ReadAllText(backup + ".ini"));
-                    Assert.False(s.Form.IsDisposed);
+                    Assert.Equal(settings, File.ReadAllText(backup + ".ini"));
+                    Assert.True(s.Form.IsDisposed);
                 }
             }
             finally

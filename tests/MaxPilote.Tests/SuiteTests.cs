@@ -52,6 +52,7 @@ namespace MaxPilote.Tests
             {
                 Assert.Equal("fr-FR", Thread.CurrentThread.CurrentUICulture.Name);
                 Assert.Equal("Même que serie", s.Get<ComboBox>("FilterG").Items[0]);
+                Assert.Equal("Lancer session", s.Get<Button>("Session_Start_Now").Text);
                 Thread sequencer = (Thread)s["thread2"];
                 s.Bar<RadioButton>("L_English").Checked = true;
                 Assert.True(s.Form.restart);
@@ -62,6 +63,7 @@ namespace MaxPilote.Tests
                 Assert.True(s.Bar<RadioButton>("L_English").Checked);
                 Assert.False(s.Form.restart);
                 Assert.Equal("Same as Series", s.Get<ComboBox>("FilterG").Items[0]);
+                Assert.Equal("Session Start Now", s.Get<Button>("Session_Start_Now").Text);
             }
         }
 

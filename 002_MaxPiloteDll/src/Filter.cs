@@ -84,8 +84,11 @@ namespace MaxPiloteDll
             return number;
         }
 
+        // The lines are laid out at the designed font, then scaled as the form's font scaled the
+        // controls made with it (Camera2 is 80 wide at the designed font).
         private void Filter_Load(object sender, EventArgs e)
         {
+            SizeF scale = new SizeF(Camera2.Width / 80F, Camera2.Width / 80F);
             Camera2.Value = Offset_Camera2;
             for (NLine = 0; NLine < Filtre.Length && Filtre[NLine] != null; NLine++)
             {
@@ -97,9 +100,11 @@ namespace MaxPiloteDll
                 Controls.Add(FName[NLine]);
                 FOffset[NLine] = Number("Offset" + NLine, 42 + NLine * 26);
                 FOffset[NLine].Value = Offset_Filtre[NLine];
+                FName[NLine].Scale(scale);
+                FOffset[NLine].Scale(scale);
             }
-            OkB.Location = new Point(174, 50 + NLine * 26);
-            ClientSize = new Size(240, 80 + Math.Min(NLine, 12) * 26);
+            OkB.Location = Point.Round(new PointF(174 * scale.Width, (50 + NLine * 26) * scale.Height));
+            ClientSize = Size.Round(new SizeF(240 * scale.Width, (80 + Math.Min(NLine, 12) * 26) * scale.Height));
         }
 
         private void OkB_Click(object sender, EventArgs e)

@@ -1,8 +1,9 @@
 /*
  * Settings of the all-sky camera that MaxPilote keeps in MaxCDD.ini: manufacturer, camera name, model
  * number, serial port and flags. The caller fills the public fields, Load copies them into the
- * controls, and Ok writes the controls back (a name left empty comes back empty, not null). Closing
- * the window any other way leaves the fields as they were.
+ * controls and hands the text fields back as the controls hold them (a name not given comes back
+ * empty, not null), and Ok writes the controls back. Closing the window any other way leaves the
+ * values as they were.
  */
 #region Using directives
 
@@ -98,6 +99,9 @@ namespace MaxPiloteDll
             NModel.Value = Model;
             Port.Text = Com;
             NFlag.Value = Flag;
+            NManuf = Manuf.Text;
+            FCamera = Camera.Text;
+            Com = Port.Text;
         }
 
         private void OkB_Click(object sender, EventArgs e)

@@ -83,6 +83,14 @@ namespace StandIns
             Sim.FocuserPosition = Sim.BestFocus;
         }
 
+        public int focPosition()
+        {
+            return Sim.FocuserPosition;
+        }
+
+        // the focus star's half-flux diameter, growing with the distance from the best position
+        public double HalfFluxDiameter { get { return 2 + Math.Abs(Sim.FocuserPosition - Sim.BestFocus) / 100.0; } }
+
         public double CalibrationVectorXPositiveXComponent { get; set; }
         public double CalibrationVectorXPositiveYComponent { get; set; }
         public double CalibrationVectorXNegativeXComponent { get; set; }
@@ -135,7 +143,6 @@ namespace CCDSoftLib
         string ICamera.this[int lZeroBasedIndex] { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         int ICamera.AutoguiderAggressiveness { get; set; }
         int ICamera.focIsConnected() { throw new NotImplementedException(); }
-        int ICamera.focPosition() { throw new NotImplementedException(); }
         void ICamera.focMoveIn(int lSteps) { throw new NotImplementedException(); }
         string ICamera.Status { get; set; }
         double ICamera.MaximumPixel { get; }

@@ -37,9 +37,11 @@ namespace MaxPilote.Tests
             return port;
         }
 
-        // With no SQM reading, the timer sends the files listed in MaxFTP.ini to the SQM's FTP folder.
+        // Once the data window has started the SQM-LE's readings, the timer draws the reading's and the
+        // graph's pictures in the SQM folder and sends them, with the files listed in MaxFTP.ini, to the
+        // SQM's FTP folder.
         [Fact]
-        public void SqmUploadSendsTheListedFilesByFtp()
+        public void SqmPicturesAndTheListedFilesGoByFtp()
         {
             string root = Path.Combine(folder, "ftp");
             Directory.CreateDirectory(Path.Combine(root, "sqm"));
@@ -56,16 +58,49 @@ namespace MaxPilote.Tests
                 {
                     Assert.True(Ui.WaitFor(() => { new TcpClient("127.0.0.1", port).Close(); return true; }));
                     using (Suite s = new Suite(file + ";", new[] { "SERVER_FTP=127.0.0.1:" + port, "USER_FTP=maxpilote",
-                        "PASS_FTP=secret", "FTP_DIRECTSQM=sqm", "TIMER_FTP_SQM=10" }))
+                        "PASS_FTP=secret", "FTP_DIRECTSQM=sqm", "TIMER_FTP_SQM=10", "save_directory=" + folder, "SQME=True",
+                        "IPSQM=127.0.0.1", "PORTSQM=1", "FTP_READING=True", "FTP_GRAPH=True", "NAME_READING=reading.png", "NAME_GRAPH=graph.png" }))
                     {
+                        // before the readings, the first upload finds no pictures
+                        Assert.True(s.Logged("SQM Transfert FTP Erreur"));
+                        s.Click("Connect_DataW");
+                        Assert.True(Ui.WaitFor(() => (bool)s["SQMV"]));
+                        // the next pictures are due now
+                        s["Timer_SQM"] = 0;
                         Assert.True(s.Logged("SQM Transfert FTP successful"));
                         Assert.Equal("19.85 mag/arcsec2", File.ReadAllText(Path.Combine(root, "sqm", "sky.txt")));
+                        foreach (string picture in new[] { "reading.png", "graph.png" })
+                            Assert.Equal(File.ReadAllBytes(Path.Combine(folder, "SQM", picture)), File.ReadAllBytes(Path.Combine(root, "sqm", picture)));
                     }
                 }
                 finally
                 {
                     ftp.Kill();
                 }
+            }
+        }
+
+        // The ASCOM safety monitor is read, then not again before 30 s, as the other cloud sensors.
+        [Fact]
+        public void TheSafetyMonitorWaitsForItsNextReading()
+        {
+            using (Suite s = new Suite("AUTOCLOUD=True", "AAG=3", "ASCOMMONITOR=Simulator.SafetyMonitor"))
+            {
+                s.Click("Connect_DataW");
+                Assert.True(Ui.WaitFor(() => (int)s["TimerCloud"] > 0));
+            }
+        }
+
+        // The all-sky camera's Setup closed without Ok, with no manufacturer in MaxCDD.ini.
+        [Fact]
+        public void AllSkySetupClosedWithoutOkLeavesTheSuiteOpen()
+        {
+            using (Suite s = new Suite())
+            {
+                Ui.Answer<Setup>(d => d.Close());
+                s.Click("SetupCCD1");
+                Assert.Equal("", s["CCD_Manuf"]);
+                Assert.False(s.Form.IsDisposed);
             }
         }
 
@@ -110,8 +145,11 @@ namespace MaxPilote.Tests
             using (Suite s = new Suite("FILTRE1=L", "FILTRE2=R"))
             {
                 string given = null;
+                bool whole = false;
                 Ui.Answer<Filter>(d =>
                 {
+                    // each line, the camera 2 offset and Ok are seen whole, with no scrolling
+                    whole = d.Controls.Cast<Control>().All(c => d.ClientRectangle.Contains(c.Bounds)) && !d.HorizontalScroll.Visible;
                     given = Ui.Find<TextBox>(d, "Name1").Text;
                     Ui.Find<TextBox>(d, "Name1").Text = "Red";
                     Ui.Find<NumericUpDown>(d, "Offset1").Value = 120;
@@ -119,6 +157,7 @@ namespace MaxPilote.Tests
                     Ui.Find<Button>(d, "OkB").PerformClick();
                 });
                 s.Click("button22");
+                Assert.True(whole);
                 Assert.Equal("R", given);
                 Action kept = () =>
                 {

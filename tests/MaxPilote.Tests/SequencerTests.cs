@@ -148,6 +148,49 @@ namespace MaxPilote.Tests
             Assert.Contains(";" + Sim.BestFocus + ";2.00;", map);
         }
 
+        // The focuser of CCDSoft's (2) or TheSkyX's (3) camera reports its own position and half-flux diameter.
+        [Theory]
+        [InlineData(1, 2)]
+        [InlineData(2, 3)]
+        public void FocusWithTheCameraFocuserRecordsItsPosition(int imager, int focuser)
+        {
+            Start("IMAGER=" + imager, "SELFOCUS=" + focuser);
+            Connect("CImageur", "CFocusMax");
+            Sim.FocuserPosition = 4000;
+            s.Click("Dem_Focus");
+            Assert.True(s.Logged("Focus done, position " + Sim.BestFocus));
+            Assert.Contains(";" + Sim.BestFocus + ";2.00;", File.ReadAllText(Path.Combine(dir, "MAP", "MAP.csv")));
+        }
+
+        [Fact]
+        public void NoImagerChosenIsNotShownConnected()
+        {
+            Start();
+            s.Get<ComboBox>("Imager").SelectedIndex = -1;
+            Assert.True(Ui.WaitFor(() => (int)s["FIM"] == -1));
+            // the sequencer serves the imager's connection before the mount's
+            s.Click("CImageur");
+            Connect("CSkyMap");
+            Assert.NotEqual(Color.LightGreen, s.Get<Button>("CImageur").BackColor);
+            Assert.Null(s["MaxCam"]);
+        }
+
+        // The focus star's goto (button25) solves its picture at once after the start.
+        [Fact]
+        public void FocusStarGotoSolvesTheFirstAstrometry()
+        {
+            Start("SELSKYMAP=0", "ASCOM=", "CPINPOINT=1");
+            Connect("CImageur", "CSkyMap");
+            s.Get<TextBox>("NameFile1").Text = "Vega";
+            s.Click("Find1");
+            Assert.True(Ui.WaitFor(() => Slot("VRA")[1] != 0));
+            s.Click("button13");
+            s.Click("Enable_All_Session");
+            s.Click("button25");
+            Assert.True(s.Logged("Sync Disparity"));
+            Assert.DoesNotContain(s.Get<ListBox>("Console1").Items.Cast<object>(), l => l.ToString().Contains("Astrometry Error"));
+        }
+
         [Fact]
         public void G2VCalibrationGivesTheAduOfEachFilter()
         {

@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using StandIns;
 using Xunit;
@@ -87,14 +90,13 @@ namespace MaxPilote.Tests
             Target(2, "Deneb", 1, 1, "c", 0, 1, "d");
             Run();
             Assert.True(s.Logged("End of session", 120000));
-            Assert.True(Ui.WaitFor(() => (bool)s["CloseOk"]));
+            Assert.True(Ui.WaitFor(() => (int)s["PhaseSec"] == 0));
             Assert.Equal(new[] { "Vega-La1.fit", "Vega-La2.fit", "Vega-Rb1.fit" }, Files("Vega"));
             Assert.Equal(new[] { "Deneb-Ld1.fit", "Deneb-Rc1.fit" }, Files("Deneb"));
             Assert.Equal(2, Done(1, 1));
             Assert.Equal(1, Done(2, 2));
             Assert.True(Observatory.Parked);
             Assert.Equal(ASCOM.DeviceInterface.ShutterState.shutterClosed, Observatory.Shutter);
-            Assert.True(Ui.WaitFor(() => !(bool)s["CloseOk"]));
         }
 
         [Fact]
@@ -130,7 +132,7 @@ namespace MaxPilote.Tests
             });
             s.Click("Stop_Now");
             Assert.True(s.Logged("End of session", 30000));
-            Assert.True(Ui.WaitFor(() => (bool)s["CloseOk"]));
+            Assert.True(Ui.WaitFor(() => (int)s["PhaseSec"] == 0));
             Assert.False(Observatory.Parked);
             Assert.Equal(ASCOM.DeviceInterface.ShutterState.shutterClosed, Observatory.Shutter);
             Assert.True(Files("Vega").Length < 20);
@@ -146,10 +148,15 @@ namespace MaxPilote.Tests
             Run();
             Assert.True(s.Logged("Save ", 60000));
             File.WriteAllText("weather.txt", "clouds=3\n");
+            // two unsafe readings of the safety monitor, each due at once
+            s["TimerCloud"] = 0;
+            Assert.True(Ui.WaitFor(() => (int)s["Timer_Cloud_Alerte"] == 1));
+            s["TimerCloud"] = 0;
             Assert.True(s.Logged("Alerte Cloudwatcher suspend"));
             Assert.True(Ui.WaitFor(() => (int)s["PhaseSec"] == 1 && Observatory.Shutter == ASCOM.DeviceInterface.ShutterState.shutterClosed, 30000));
             File.Delete("weather.txt");
             s["Timer_Cloud"] = 0;
+            s["TimerCloud"] = 0;
             Assert.True(s.Logged("End Alerte Cloudwatcher"));
             Assert.True(s.Logged("End of session", 60000));
             Assert.Equal(6, Files("Vega").Length);
@@ -167,14 +174,75 @@ namespace MaxPilote.Tests
             s.Click("button23");
             Assert.True(Ui.WaitFor(() => Math.Abs(((double[])s["VRA"])[1] - ra) < 0.01));
             Run();
-            Assert.True(s.Logged("Meridian Flip detect", 90000));
-            ListBox console = s.Get<ListBox>("Console1");
-            int flip = console.Items.Count;
-            Assert.True(s.Logged("End of session", 120000));
-            string[] after = console.Items.Cast<object>().Skip(flip).Select(l => l.ToString()).ToArray();
+            Assert.True(s.Logged("End of session", 180000));
+            string[] lines = s.Get<ListBox>("Console1").Items.Cast<object>().Select(l => l.ToString()).ToArray();
+            string[] after = lines.SkipWhile(l => !l.Contains("Meridian Flip detect")).ToArray();
             Assert.Contains(after, l => l.Contains("Order guide calibrate"));
             Assert.Contains(after, l => l.Contains("Start Guiding"));
             Assert.Equal(12, Files("Vega").Length);
+        }
+
+        [Fact]
+        public void AfterAnErrorTheSessionRestartsByItself()
+        {
+            Start();
+            Target(1, "Vega", 0, 2, "a");
+            // a file where the target's folder goes: its first frame cannot be saved
+            string folder = Path.Combine(dir, "Vega");
+            File.WriteAllText(folder, "");
+            Run();
+            Assert.True(s.Logged("Major Error, Wait 60 sec and try to restart", 60000));
+            File.Delete(folder);
+            // the 60 s are over
+            s["Timer_Test_ADU"] = 0;
+            Assert.True(s.Logged("End of session", 60000));
+            Assert.Equal(new[] { "Vega-La1.fit", "Vega-La2.fit" }, Files("Vega"));
+        }
+
+        // PHD Guiding guides by itself: the page starts it over its socket, with no guide frame of its own.
+        [Fact]
+        public void PhdGuidingIsStartedOverItsSocket()
+        {
+            TcpListener phd = new TcpListener(IPAddress.Loopback, 4300);
+            phd.Start();
+            try
+            {
+                Start("SELGUIDER=4");
+                using (Socket peer = phd.AcceptSocket())
+                {
+                    Target(1, "Vega", 0, 1, "a");
+                    Run();
+                    Assert.True(s.Logged("End of session", 60000));
+                    Assert.True(s.Logged("Start Guiding"));
+                    byte[] got = new byte[peer.Available];
+                    peer.Receive(got);
+                    Assert.Contains((byte)20, got);
+                    Assert.Single(Files("Vega"));
+                }
+            }
+            finally
+            {
+                phd.Stop();
+            }
+        }
+
+        // At the end of the night the script runs once, then the suite closes (CloseMax).
+        [Fact]
+        public void TheEndOfTheNightRunsItsScriptOnceThenClosesTheSuite()
+        {
+            Start();
+            string script = Path.Combine(dir, "allstop.sh"), ran = Path.Combine(dir, "ran.txt");
+            File.WriteAllText(script, "#!/bin/sh\necho x >> " + ran + "\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            s.Get<TextBox>("VBS_ALLStop_Sess").Text = script;
+            s.Get<CheckBox>("CloseMax").Checked = true;
+            Target(1, "Vega", 0, 1, "a");
+            Run();
+            Assert.True(Ui.WaitFor(() => s.Form.IsDisposed, 60000));
+            Assert.False((bool)s["CloseOk"]);
+            int tick = (int)s["Timer_School"];
+            Assert.True(Ui.WaitFor(() => (int)s["Timer_School"] > tick + 1 && File.Exists(ran)));
+            Assert.Equal(new[] { "x" }, File.ReadAllLines(ran));
         }
 
         [Fact]

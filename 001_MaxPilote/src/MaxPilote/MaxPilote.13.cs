@@ -311,7 +311,7 @@ namespace MaxPilote
                                     objGraphics.DrawString("Maxpilote", experimentFont, Brushes.Yellow, new PointF(257.0f, 161.0f));
                                 }
 
-                                objBitmap.Save(Fic + "\\" + SQMName_READING);
+                                objBitmap.Save((Fic + "\\" + SQMName_READING).Replace('\\', Path.DirectorySeparatorChar));
                             }
                             // SQM image Graphe
                             if (SQMFTP_GRAPH)
@@ -404,7 +404,7 @@ namespace MaxPilote
                                         }
                                     }
                                 }
-                                objBitmap2.Save(Fic + "\\" + SQMName_GRAPH);
+                                objBitmap2.Save((Fic + "\\" + SQMName_GRAPH).Replace('\\', Path.DirectorySeparatorChar));
 
                             }
                             if (SQMFTP_READING || SQMFTP_GRAPH)
@@ -988,6 +988,7 @@ namespace MaxPilote
                                 }
                                 if (CloudAscom.Checked)
                                 {
+                                    TimerCloud = 30;
                                     MFList[15] = "0";
                                     MFList[16] = "0";
                                     MFList[18] = "0";

@@ -16,6 +16,10 @@ namespace MaxPilote
         // drapeau (F_Init*, FStart*, Time_to_*), le thread les execute ici.
         private void Thread_MaxPilote()
         {
+            // la fin de nuit (CloseOk) est servie une fois : le tick qui l'a executee la referme
+            timer1.Tick += delegate { if (CloseOk && PhaseTemp == 0 && PhaseTemp2 == 0) CloseOk = false; };
+            // les reglages de l'astrometrie (BinP, NFP, ECrop) avant la premiere
+            Read_Settings();
             while (Loop)
             {
                 try
@@ -32,9 +36,6 @@ namespace MaxPilote
                         // reprise apres Recom_All ou Select_Next_Serie
                         if (PhaseSec == 6 && Timer_Test_ADU == 0 && FSession && !Suspend_Mode && FTarget == 1)
                             Run_Session(VTarget, true);
-                        // fin de nuit : le timer a eu le temps de tout fermer
-                        if (CloseOk && PhaseTemp == 0 && PhaseTemp2 == 0 && DateTime.Now > CloseOk_Time)
-                            CloseOk = false;
                     }
                 }
                 catch { }
@@ -175,7 +176,7 @@ namespace MaxPilote
                     PHDGuiding.Client_Connect("127.0.0.1", 4300);
                     Thread.Sleep(200);
                 }
-                Connected_Icon(CImageur);
+                if (MaxCam != null || CCDS != null || CCDSTheskyX != null) Connected_Icon(CImageur);
                 relitf = true;
             }
             catch
@@ -593,8 +594,20 @@ namespace MaxPilote
             }
             MemTempC = FOCM_Temperature();
             AskMap = false;
-            MemFocP = FOCM_Position().ToString();
-            CFHM = String.Format("{0:0.00}", FOCC_HalfFluxDiameter());
+            int pos = FOCM_Position();
+            float hfd = FOCC_HalfFluxDiameter();
+            if (FMM == 2)
+            {
+                pos = CCDS.focPosition();
+                hfd = (float)CCDS.HalfFluxDiameter;
+            }
+            if (FMM == 3)
+            {
+                pos = CCDSTheskyX.focPosition();
+                hfd = (float)CCDSTheskyX.HalfFluxDiameter;
+            }
+            MemFocP = pos.ToString();
+            CFHM = String.Format("{0:0.00}", hfd);
             CFocTemp = String.Format("{0:0.00}", MemTempC);
             MemFile = move ? old_start : VName[kt];
             Add_Text(2, "Focus done, position " + MemFocP);
@@ -707,13 +720,13 @@ namespace MaxPilote
 
         #region Session
 
-        private DateTime CloseOk_Time;
-
         // Session d'imagerie (ordres 1 et 84) ou sa reprise (21, 23, apres erreur) sur la cible et
         // la serie en cours. Rend la main des qu'un ordre l'interrompt (All_Is_Ok faux).
         private void Run_Session(int first, bool resume)
         {
             if (!FSession) return;
+            // l'attente apres une erreur (Recom_All) est finie
+            if (resume && PhaseSec == 6) PhaseSec = 2;
             if (!resume)
             {
                 // les connexions demandees avant le depart (Enable_All_Session, boutons)
@@ -893,6 +906,15 @@ namespace MaxPilote
             {
                 Calibre_All = false;
                 return true;
+            }
+            if (FGM == 4)
+            {
+                // PHD guide seul : choix de l'etoile (14) et depart du guidage (20) par sa socket
+                Calibre_All = false;
+                Add_Text(0, "Start Guiding");
+                PHDGuiding.Send_Client_Byte(14);
+                PHDGuiding.Send_Client_Byte(20);
+                return Settle();
             }
             if (Calibre_All)
             {
@@ -1228,7 +1250,6 @@ namespace MaxPilote
             FTarget = 0;
             Suspend_Mode = false;
             Pas_Park_Scope = Pas_close_Dome = Pas_Warmup = false;
-            CloseOk_Time = DateTime.Now.AddSeconds(2);
             CloseOk = true;
         }
 

@@ -411,12 +411,19 @@ namespace MaxPilote
                     Add_Text(1, "Sky Map not connected");
                     return;
                 }
-                New_Target(Target, de, ra);
+                Show_Target(Target, de, ra);
             }
             catch
             {
                 Add_Text(1, "No object selected in the Sky Map");
             }
+        }
+
+        // La cible trouvee est ecrite et affichee par le thread de l'interface, avec la cible affichee a
+        // ce moment : le timer et les clics sur Target_Id lisent et ecrivent la meme cible
+        private void Show_Target(int tar, double de, double ra)
+        {
+            pnl.Invoke((MethodInvoker)delegate { New_Target(tar, de, ra); });
         }
 
         // Ordre 7 : cherche la cible par son nom dans la carte du ciel
@@ -430,14 +437,14 @@ namespace MaxPilote
                     sky6RASCOMTheSky sky = new sky6RASCOMTheSky();
                     sky.Connect();
                     sky.GetObjectRaDec(name);
-                    New_Target(1, sky.dObjectDec, sky.dObjectRa);
+                    Show_Target(1, sky.dObjectDec, sky.dObjectRa);
                 }
                 else if (FSM == 1)
                 {
                     TheSky6Library.TheSkyRASCOMTheSky sky = new TheSky6Library.TheSkyRASCOMTheSky();
                     sky.Connect();
                     sky.GetObjectRaDec(name);
-                    New_Target(1, sky.dObjectDec, sky.dObjectRa);
+                    Show_Target(1, sky.dObjectDec, sky.dObjectRa);
                 }
                 else
                     Add_Text(1, "Sky Map not connected");
@@ -497,7 +504,7 @@ namespace MaxPilote
                     PP.DetachFITS();
                 }
                 Convert_J2000_RD(ra, de);
-                New_Target(1, RE_D, RE_R);
+                Show_Target(1, RE_D, RE_R);
                 ANGLE1.Text = String.Format("{0:0.00}", ang);
             }
             catch
@@ -530,7 +537,7 @@ namespace MaxPilote
                     ra = TELAscom.RightAscension;
                     de = TELAscom.Declination;
                 }
-                New_Target(Target, de, ra);
+                Show_Target(Target, de, ra);
             }
             catch
             {

@@ -601,17 +601,22 @@ namespace MaxPilote
             }
             MemTempC = FOCM_Temperature();
             AskMap = false;
-            int pos = FOCM_Position();
-            float hfd = FOCC_HalfFluxDiameter();
+            int pos;
+            float hfd;
             if (FMM == 2)
             {
                 pos = CCDS.focPosition();
                 hfd = (float)CCDS.HalfFluxDiameter;
             }
-            if (FMM == 3)
+            else if (FMM == 3)
             {
                 pos = CCDSTheskyX.focPosition();
                 hfd = (float)CCDSTheskyX.HalfFluxDiameter;
+            }
+            else
+            {
+                pos = FOCM_Position();
+                hfd = FOCC_HalfFluxDiameter();
             }
             MemFocP = pos.ToString();
             CFHM = String.Format("{0:0.00}", hfd);

@@ -86,7 +86,7 @@ namespace ASCOM.DriverAccess
         public void OpenShutter() { Observatory.MoveShutter(true); }
         public void CloseShutter() { Observatory.MoveShutter(false); }
 
-        public bool CanSetPark { get { return true; } }
+        public bool CanPark { get { return true; } }
         public void Park() { Observatory.ParkDome(); }
         public bool CanFindHome { get { return true; } }
         public void FindHome() { Observatory.DomeAz = 0; }

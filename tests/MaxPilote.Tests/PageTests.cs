@@ -49,7 +49,7 @@ namespace MaxPilote.Tests
             File.WriteAllText(file, "19.85 mag/arcsec2");
             int port = FreePort();
             ProcessStartInfo server = new ProcessStartInfo("/usr/bin/python3",
-                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u maxpilote -P secret")
+                "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -d " + root + " -u maxpilote -P Secret")
             { UseShellExecute = false, RedirectStandardError = true };
             using (Process ftp = Process.Start(server))
             {
@@ -58,7 +58,7 @@ namespace MaxPilote.Tests
                 {
                     Assert.True(Ui.WaitFor(() => { new TcpClient("127.0.0.1", port).Close(); return true; }));
                     using (Suite s = new Suite(file + ";", new[] { "SERVER_FTP=127.0.0.1:" + port, "USER_FTP=maxpilote",
-                        "PASS_FTP=secret", "FTP_DIRECTSQM=sqm", "TIMER_FTP_SQM=10", "save_directory=" + folder, "SQME=True",
+                        "PASS_FTP=Secret", "FTP_DIRECTSQM=sqm", "TIMER_FTP_SQM=10", "save_directory=" + folder, "SQME=True",
                         "IPSQM=127.0.0.1", "PORTSQM=1", "FTP_READING=True", "FTP_GRAPH=True", "NAME_READING=reading.png", "NAME_GRAPH=graph.png" }))
                     {
                         // before the readings, the first upload finds no pictures
@@ -88,6 +88,44 @@ namespace MaxPilote.Tests
             {
                 s.Click("Connect_DataW");
                 Assert.True(Ui.WaitFor(() => (int)s["TimerCloud"] > 0));
+            }
+        }
+
+        // The beginner's mode hides what a beginner leaves alone; the selected mode shows the panels
+        // again, the full mode all that the modes before hid (unchecked options with their fields).
+        [Fact]
+        public void EachModeShowsAgainWhatTheModeBeforeHid()
+        {
+            using (Suite s = new Suite("SHOWALL=2"))
+            {
+                Assert.False(s.Show<Control>("panel21").Visible);
+                s.Get<RadioButton>("Mode_Select").Checked = true;
+                Assert.True(s.Show<Control>("panel21").Visible);
+                Assert.False(s.Show<Control>("SSHH").Visible);
+                s.Get<RadioButton>("Mode_Expert").Checked = true;
+                foreach (string name in new[] { "SSHH", "HomeMountTimer", "CloudNone", "button22" })
+                    Assert.True(s.Show<Control>(name).Visible, name);
+            }
+        }
+
+        // The passwords of the IP camera (MaxPilote.ini) and of the all-sky camera's FTP (MaxCDD.ini)
+        // are saved as they were read.
+        [Fact]
+        public void PasswordsKeepTheirCase()
+        {
+            using (Suite s = new Suite())
+            {
+                s.Close();
+                foreach (string[] setting in new[] { new[] { "MaxPilote.ini", "PASSWORDCI", "Camera1" }, new[] { "MaxCDD.ini", "PASS_FTP", "Secret" } })
+                {
+                    IniParser ini = new IniParser(Path.Combine(Suite.ExeDir, setting[0]));
+                    ini.AddSetting("MAXPILOTE", setting[1], setting[2]);
+                    ini.SaveSettings();
+                }
+                s.Start();
+                s.Close();
+                Assert.Equal("Camera1", new IniParser(Path.Combine(Suite.ExeDir, "MaxPilote.ini")).GetSetting("MAXPILOTE", "PASSWORDCI"));
+                Assert.Equal("Secret", new IniParser(Path.Combine(Suite.ExeDir, "MaxCDD.ini")).GetSetting("MAXPILOTE", "PASS_FTP"));
             }
         }
 

@@ -135,6 +135,22 @@ namespace MaxPilote.Tests
             Assert.True(Ui.WaitFor(() => Math.Abs(Slot("VRA")[1] - 5.2782) < 0.02 && Math.Abs(Slot("VDEC")[1] - 46.0) < 0.2));
         }
 
+        // TheSkyX's camera takes the picture as a light frame, though the afterglow's dark set it to dark.
+        [Fact]
+        public void PictureForMaxSelectorIsALightFrameAfterADark()
+        {
+            Start("IMAGER=2");
+            Connect("CImageur", "CSkyMap");
+            // the frame kinds: 1 light, 3 dark
+            object camera = s["CCDSTheskyX"];
+            PropertyInfo frame = camera.GetType().GetProperty("Frame");
+            frame.SetValue(camera, Enum.ToObject(frame.PropertyType, 3));
+            s.Click("Enable_All_Session");
+            s.Click("Tilt_MaxSelector_Now");
+            Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(dir, "Pinpoint", "PinP1.fit"))));
+            Assert.Equal(1, Convert.ToInt32(frame.GetValue(camera)));
+        }
+
         [Fact]
         public void FocusNowWritesTheFocusMap()
         {
@@ -204,6 +220,13 @@ namespace MaxPilote.Tests
             ListBox console = s.Get<ListBox>("Console1");
             Func<string, int> adu = f => int.Parse(console.Items.Cast<object>().Select(l => l.ToString()).Last(l => l.Contains("> " + f + " ADU ")).Split(' ').Last());
             Assert.True(adu("Ha") < adu("L"));
+
+            // with no G2V star high enough, the search ends and the sequencer takes the next order
+            s.Get<NumericUpDown>("MinAlt").Value = 89;
+            s.Click("G2V_Start_Now");
+            Assert.True(Ui.WaitFor(() => (int)s["Ordre"] == 0));
+            s.Click("button23");
+            Assert.True(Ui.WaitFor(() => (int)s["Ordre"] == 0));
         }
 
         [Fact]

@@ -162,6 +162,31 @@ namespace MaxPilote.Tests
             Assert.Equal(6, Files("Vega").Length);
         }
 
+        // The weather station's file (date, time, temperature, humidity, pressure, wind, direction,
+        // rain): wind or rain over its limit, with the suspend choice, suspends the session until the
+        // user restarts it.
+        [Theory]
+        [InlineData("WSL=1", "10.0 60 1013 30 180 0")]
+        [InlineData("RL=1", "10.0 60 1013 5 180 3")]
+        public void WindOrRainOverItsLimitSuspendsTheSession(string choice, string reading)
+        {
+            string station = Path.Combine(dir, "station.txt");
+            Start("WEATHERDATA=True", "WSD=0", "WF_FILE=" + station, "VWSL=20", "VRL=1", choice);
+            s.Click("Connect_DataW");
+            Target(1, "Vega", 0, 3, "a");
+            s.Get<NumericUpDown>("ExpT1").Value = 2;
+            Run();
+            Assert.True(s.Logged("Save ", 60000));
+            File.WriteAllText(station, "2026-12-18 22:00 " + reading + "\n");
+            s["WeatherDataTimer"] = 0;
+            Assert.True(s.Logged("Alerte Weather Station, Suspend session"));
+            Assert.True(Ui.WaitFor(() => (int)s["PhaseSec"] == 1 && (bool)s["Suspend_Mode"], 30000));
+            File.Delete(station);
+            s.Click("Suspend_Now");
+            Assert.True(s.Logged("End of session", 60000));
+            Assert.Equal(3, Files("Vega").Length);
+        }
+
         [Fact]
         public void AFlipOfTheMountRecalibratesTheGuiderAndGoesOn()
         {

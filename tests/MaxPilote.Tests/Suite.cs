@@ -67,12 +67,19 @@ namespace MaxPilote.Tests
         // Clicks a button of the page as a user does: its tabs are brought to front first.
         public void Click(string button)
         {
-            Button b = Get<Button>(button);
-            for (Control c = b; c != null; c = c.Parent)
-                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            Application.DoEvents();
+            Button b = Show<Button>(button);
             Assert.True(b.CanSelect, button + " cannot be clicked");
             b.PerformClick();
+        }
+
+        // A control of the page with its tabs brought to front, where a user sees it if it is shown.
+        public T Show<T>(string name) where T : Control
+        {
+            T control = Get<T>(name);
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            return control;
         }
 
         // A control of the window's own bar (page buttons, language, colours...)

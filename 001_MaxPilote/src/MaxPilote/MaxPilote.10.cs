@@ -619,7 +619,7 @@ namespace MaxPilote
                 {
                     string file_C = "CALIBRATION" + SceC + ".bin";
                     string file_E = "CALIBRATION" + Exch + ".bin";
-                    if (File.Exists(file_C) == true)
+                    if (File.Exists(file_C) == true && SceC != Exch)
                     {
                         File.Delete(file_C);
                     }

@@ -13,6 +13,7 @@ namespace MaxPilote
         #region target
         private void Load_Target(int T)
         {
+            BinaryReader BR = null;
             try
             {
 
@@ -32,7 +33,7 @@ namespace MaxPilote
 
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    BinaryReader BR = new BinaryReader(File.Open(openFileDialog1.FileName, FileMode.Open));
+                    BR = new BinaryReader(File.Open(openFileDialog1.FileName, FileMode.Open));
 
                     if (T == 3)
                     {
@@ -273,7 +274,10 @@ namespace MaxPilote
                     Ecr_Cible(ATarget);
                 }
             }
-            catch { }
+            catch
+            {
+                if (BR != null) BR.Close();
+            }
 
         }
 
@@ -537,7 +541,10 @@ namespace MaxPilote
                     BW.Close();
                 }
             }
-            catch { }
+            catch
+            {
+                Add_Text(1, "Error save target");
+            }
         }
         #endregion
 

@@ -196,7 +196,13 @@ namespace MaxPilote
                     str = str.ToLower();
                     if (str.CompareTo("allsky") == 0)
                     {
-                        process.Kill();
+                        try
+                        {
+                            process.Kill();
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
                 Thread.Sleep(500);

@@ -1300,7 +1300,8 @@ namespace MaxPilote
                                     {
                                         Env_GNS("Wind Alerte Weather Station, Suspend session", 0);
                                     }
-                                    Ordre = 2;
+                                    Suspend_Mode = true;
+                                    Ordre = 20;
                                 }
                                 if (WSL_Stop.Checked)
                                 {
@@ -1325,7 +1326,8 @@ namespace MaxPilote
                                     {
                                         Env_GNS("Rain Alerte Weather Station, Suspend session", 0);
                                     }
-                                    Ordre = 2;
+                                    Suspend_Mode = true;
+                                    Ordre = 20;
                                 }
                                 if (RL_Stop.Checked)
                                 {

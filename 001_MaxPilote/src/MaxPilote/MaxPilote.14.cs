@@ -964,14 +964,17 @@ namespace MaxPilote
                 string s = txtFile.ReadToEnd();
                 txtFile.Close();
                 string[] lines = s.Split('\n');
+                bool Fainter;  // a fainter star is left for the next magnitude
                 do
                 {
+                    Fainter = false;
                     for (int i = 1; i < lines.Length; i++)
                     {
                         Timer_WD = 0;
                         string[] tab = lines[i].Split(';');
                         if ((tab.Length > 3) && (old_start != tab[0]))  // not last start
                         {
+                            if ((int)CDouble(tab[1]) > Act_Mag) Fainter = true;
                             if ((cat == 2) || (Act_Mag == (int)CDouble(tab[1]))) // mag
                             {
                                 double DF = CDouble(tab[2]);
@@ -1025,7 +1028,7 @@ namespace MaxPilote
                         }
                     }
                     if (ok == 0) Act_Mag++;
-                } while ((Loop) && (ok == 0));
+                } while ((Loop) && (ok == 0) && (cat == 1) && (Fainter));
 
                 if (ok != 0)
                 {

@@ -454,7 +454,7 @@ namespace MaxPilote
                 minute = CDouble(sp[1]);
                 seconde = CDouble(sp[2]);
                 val = 0;
-                if (heure >= 0)
+                if (!sp[0].Contains("-"))  // -00 is south too
                     val = seconde + (minute * 60) + (heure * 3600);
                 else
                     val = heure * 3600 - (seconde + (minute * 60));
@@ -481,7 +481,7 @@ namespace MaxPilote
                 minute = CDouble(sp[1]);
                 seconde = CDouble(sp[2]);
                 val = 0;
-                if (heure >= 0)
+                if (!sp[0].Contains("-"))  // -00 is south too
                     val = seconde + (minute * 60) + (heure * 3600);
                 else
                     val = heure * 3600 - (seconde + (minute * 60));

@@ -766,7 +766,7 @@ namespace MaxPilote
                         {
                             Add_Text(0, "Park Dome");
                             DomeAscom.Slaved = false;
-                            if (DomeAscom.CanSetPark)
+                            if (DomeAscom.CanPark)
                             {
                                 DomeAscom.Park();
                             }

@@ -376,6 +376,7 @@ namespace MaxPilote {
 					RE_Az = pp.AzimuthTopocentric;
 					RE_Al = pp.ElevationTopocentric;
 				}
+				return true;
 			} catch {
 				if (DoOut)
 					Add_Text(0, "Erreur ASCOM.Astrometry.dll, install DLL v6.0.0.0");

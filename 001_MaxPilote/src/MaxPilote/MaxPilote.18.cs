@@ -342,6 +342,7 @@ namespace MaxPilote
                         CCDSTheskyX.Autoguider = 0;
                         System.Threading.Thread.Sleep(100);
                         CCDSTheskyX.Abort();
+                        CCDSTheskyX.Frame = theskyxLib.ccdsoftImageFrame.cdLight;
                         CCDSTheskyX.lAsynchronous = 0;
                         if (VCrop == false)
                         {

@@ -182,9 +182,10 @@ namespace MaxPilote
 			// ***********************************************************
 			// Obtain access to the file for the 20 objects
 				// ***********************************************************
+				BinaryReader reader = null;
 				try
 				{
-					BinaryReader reader = new BinaryReader
+					reader = new BinaryReader
 					(File.Open(IniFile2,FileMode.Open));
 
 					// Fill table used for 20 objects
@@ -548,6 +549,7 @@ namespace MaxPilote
 				}
 				catch
 				{
+					if(reader!=null) reader.Close();
 					Init_Parsefile=true;
 				}
 				// End to fill table used for 20 objects
@@ -894,7 +896,7 @@ namespace MaxPilote
 				try
 				{
 					cfg.source=parser_GetSetting(parser,"MAXPILOTE","SOURCECI").ToLower();
-					cfg.password=parser_GetSetting(parser,"MAXPILOTE","PASSWORDCI").ToLower();
+					cfg.password=parser_GetSetting(parser,"MAXPILOTE","PASSWORDCI");
 					cfg.login=parser_GetSetting(parser,"MAXPILOTE","LOGINCI").ToLower();
 					cfg.IROFF=parser_GetSetting(parser,"MAXPILOTE","IROFF").ToLower();
 					cfg.IRON=parser_GetSetting(parser,"MAXPILOTE","IRON").ToLower();
@@ -1201,7 +1203,7 @@ namespace MaxPilote
 
 					SQMUser_FTP=parser_GetSetting(parser,"MAXPILOTE","USER_FTP").ToLower();
 					
-					SQMPass_FTP=parser_GetSetting(parser,"MAXPILOTE","PASS_FTP").ToLower();
+					SQMPass_FTP=parser_GetSetting(parser,"MAXPILOTE","PASS_FTP");
 					
 					SQMFTP_Directory=parser_GetSetting(parser,"MAXPILOTE","FTP_DIRECTSQM").ToLower();
 					
@@ -1428,7 +1430,7 @@ namespace MaxPilote
 					fs.Close();
 					fs=null;
 
-					parser2 = new MaxPiloteDll.IniParser(IniFile);
+					parser2 = new MaxPiloteDll.IniParser(IniFile3);
 				}
 						
 				if(parser2!=null)
@@ -1492,7 +1494,7 @@ namespace MaxPilote
 				catch{}
 				try
 				{
-					CCD_Pass_FTP=parser_GetSetting(parser2,"MAXPILOTE","PASS_FTP").ToLower();
+					CCD_Pass_FTP=parser_GetSetting(parser2,"MAXPILOTE","PASS_FTP");
 				}
 				catch{}
 

@@ -478,6 +478,7 @@ public void Save_All()
         }
         catch
         {
+            Add_Text(1, "Error save settings");
         }
         bool Flag = false;
         string filterList = "";

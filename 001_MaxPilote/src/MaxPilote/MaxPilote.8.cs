@@ -150,6 +150,9 @@ namespace MaxPilote
             panel16.Visible = true;
             panel4.Visible = true;
             panel9.Visible = true;
+            panel19.Visible = true;
+            panel20.Visible = true;
+            panel21.Visible = true;
 
             WeatherData.Visible = true;
             label102.Visible = true;
@@ -285,7 +288,10 @@ namespace MaxPilote
             DECShift.Visible = true;
             button15.Visible = true;
             DataW_Auto.Visible = true;
+            label74.Visible = true;
             Temp_Change.Visible = true;
+            button22.Visible = true;
+            button24.Visible = true;
             Temp_Live.Visible = true;
             Temp_EndF.Visible = true;
             Steps.Visible = true;
@@ -315,6 +321,7 @@ namespace MaxPilote
             Dem_Focus.Visible = true;
             label20.Visible = true;
             AutoCloud.Visible = true;
+            CloudNone.Visible = true;
             CloudSuspend.Visible = true;
             CloudStop.Visible = true;
             AutoCam.Visible = true;
@@ -326,6 +333,7 @@ namespace MaxPilote
             label198.Visible = true;
             AutoDir.Visible = true;
             GotoT.Visible = true;
+            label90.Visible = true;
             label173.Visible = true;
             Stability.Visible = true;
             label26.Visible = true;
@@ -343,6 +351,8 @@ namespace MaxPilote
             Camera2.Visible = true;
             PORTSQM.Visible = true;
             SQMLU.Visible = true;
+            label147.Visible = true;
+            ComSQM.Visible = true;
             SelGuider.Visible = true;
 
             Camera1.Visible = true;
@@ -369,6 +379,8 @@ namespace MaxPilote
             label163.Visible = true;
             label162.Visible = true;
             MaxGT.Visible = true;
+            label190.Visible = true;
+            Border.Visible = true;
             OADU.Visible = true;
             label165.Visible = true;
             PixelD.Visible = true;
@@ -412,6 +424,8 @@ namespace MaxPilote
             Schooll_Start_Now.Visible = true;
 
             HomeMount.Visible = true;
+            HomeMountTimer.Visible = true;
+            label126.Visible = true;
             label10.Visible = true;
             PixelChaud.Visible = true;
             ExcludMerid.Visible = true;
@@ -426,6 +440,8 @@ namespace MaxPilote
             DelayHDD.Visible = true;
             label154.Visible = true;
             StartTarget.Visible = true;
+            SSHH.Visible = true;
+            SSMM.Visible = true;
             StopTarget.Visible = true;
             Shutdown.Visible = true;
             WithSyncPark.Visible = true;

@@ -78,6 +78,7 @@ namespace MaxPilote
             }
             catch
             {
+                Add_Text(1, "Error save " + IniF);
             }
         }
     }

@@ -138,10 +138,10 @@ namespace MaxPilote
             if (Mono.Checked)
             {
                  mv3.Mono();
-                 button1.BackColor = SystemColors.InactiveBorder;
+                 button1.BackColor = Color.Black;
                  button2.BackColor = SystemColors.InactiveBorder;
                  button3.BackColor = SystemColors.InactiveBorder;
-                 button1.ForeColor = Color.Black;
+                 button1.ForeColor = Color.White;
                  button2.ForeColor = Color.Black;
                  button3.ForeColor = Color.Black;
 

@@ -196,9 +196,14 @@ namespace MaxPiloteDll
         {
             OpenFileDialog ofd=new OpenFileDialog();
             ofd.Filter = "files (*.*)|*.*";
-            // The current path text becomes the starting folder of the dialog; cancelling leaves
-            // the box untouched.
-            ofd.InitialDirectory = FBias.Text;
+            // The folder of the current file becomes the starting folder of the dialog; cancelling
+            // leaves the box untouched.
+            try
+            {
+                ofd.InitialDirectory = System.IO.Path.GetDirectoryName(FBias.Text);
+            }
+            catch
+            { }
             ofd.Title = "Select a file";
             if (ofd.ShowDialog() == DialogResult.OK)
             {
@@ -212,7 +217,12 @@ namespace MaxPiloteDll
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "files (*.*)|*.*";
             // Same picker as the bias one, but it reads and fills the dark-frame box.
-            ofd.InitialDirectory = FDark.Text;
+            try
+            {
+                ofd.InitialDirectory = System.IO.Path.GetDirectoryName(FDark.Text);
+            }
+            catch
+            { }
             ofd.Title = "Select a file";
             if (ofd.ShowDialog() == DialogResult.OK)
             {

@@ -26,6 +26,7 @@ namespace MaxPiloteDll
                 {
 
                     MText = "Connecting...";
+                    if (clientSocket != null) clientSocket.Close();
                     clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                     IPAddress ipAddress = IPAddress.Parse(ADIP);
                     IPEndPoint ipEndPoint = new IPEndPoint(ipAddress, port);
@@ -43,11 +44,11 @@ namespace MaxPiloteDll
         }
         public void Client_Close()
         {
-            if ((clientSocket != null) && (clientSocket.Connected == true))
+            if (clientSocket != null)
             {
                 Actif = false;
                 
-                clientSocket.Shutdown(SocketShutdown.Both);
+                if (clientSocket.Connected == true) clientSocket.Shutdown(SocketShutdown.Both);
                 clientSocket.Close();  
             }
         }
@@ -68,6 +69,7 @@ namespace MaxPiloteDll
             }
             catch
             {
+                MText = "Server Connect failed!";
             }
         }
         void OnReceive(IAsyncResult ar)
@@ -76,6 +78,13 @@ namespace MaxPiloteDll
             {
                 int size;
                 size=clientSocket.EndReceive(ar);
+                // zero bytes: the server closed the connection
+                if (size == 0)
+                {
+                    Actif = false;
+                    clientSocket.Close();
+                    return;
+                }
                 for (int nn = 0; nn < size; nn++)
                 {
 
@@ -118,6 +127,7 @@ namespace MaxPiloteDll
             }
             catch
             {
+                Actif = false;
             }
 
         }

@@ -31,6 +31,7 @@ namespace MaxPiloteDll
         private Info FInfo = null;
         private Point PCurseur; 
         private double Mem_m_ZoomFactor = 0;
+        private IntPtr m_CursorHandle = IntPtr.Zero;
         public double m_ZoomFactor = 1;
         public double Echant = 1;
         private Rectangle SrcRect;
@@ -157,6 +158,11 @@ namespace MaxPiloteDll
             set
             {
                 VView_Info = value;
+                if (!value && FInfo != null)
+                {
+                    FInfo.Close();
+                    FInfo = null;
+                }
                 PCurseur.X = -1;
                 Draw_Picture();
             }
@@ -203,9 +209,11 @@ namespace MaxPiloteDll
                                 m_StartPoint = new Point(0, 0);
                                 m_Select_Rect = new Rectangle(0, 0, 0, 0);
                             }
-                            m_OriginalImage.Dispose();
                         }
-                        m_OriginalImage = new Bitmap(value);
+                        // the old picture is released once the new one is made
+                        Bitmap NewImage = new Bitmap(value);
+                        if (m_OriginalImage != null) m_OriginalImage.Dispose();
+                        m_OriginalImage = NewImage;
                         SX = value.Width;
                         SY = value.Height;
                         if (MemWidth != value.Width || MemHeight != value.Height)
@@ -308,6 +316,10 @@ namespace MaxPiloteDll
                         // create the cursor from the icon handle
                         IntPtr cursorHandle = IconCursorCreate();
                         this.Cursor = new System.Windows.Forms.Cursor(cursorHandle);
+                        // the previous cursor's icon is released
+                        IntPtr oldHandle = m_CursorHandle;
+                        m_CursorHandle = cursorHandle;
+                        if (oldHandle != IntPtr.Zero) DestroyIcon(oldHandle);
                     }
                 }
             }
@@ -545,8 +557,14 @@ namespace MaxPiloteDll
             g.DrawEllipse(m_Select_Pen2, 0, 0, size1 * 2, size1 * 2);
             g.DrawLine(m_Select_Pen2, size1, size1 + size3, size1, size1 - size3);
             g.DrawLine(m_Select_Pen2, size1 - size3, size1, size1 + size3, size1);
-            return (icon.GetHicon());
+            g.Dispose();
+            IntPtr handle = icon.GetHicon();
+            icon.Dispose();
+            return handle;
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
 
 
         #endregion Méthodes
@@ -623,7 +641,9 @@ namespace MaxPiloteDll
 
                 // dispose the Graphics object
                 g.Dispose();
+                attributes.Dispose();
                 //Picture
+                m_OriginalImage.Dispose();
                 m_OriginalImage = InvImg;
                 Draw_Picture();
             }

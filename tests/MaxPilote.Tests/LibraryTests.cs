@@ -44,6 +44,12 @@ namespace MaxPilote.Tests
                 client.Client_Close();
                 Assert.False(client.Actif);
             }
+
+            // the server closes the connection: the client no longer counts as connected
+            client.Client_Connect("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+            using (TcpClient peer = server.AcceptTcpClient())
+                Assert.True(Ui.WaitFor(() => client.Actif));
+            Assert.True(Ui.WaitFor(() => !client.Actif));
             server.Stop();
         }
 

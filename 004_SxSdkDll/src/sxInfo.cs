@@ -96,7 +96,7 @@ namespace SxSdkDll
             int fw = (int)SxSDKAccess.sxGetFirmwareVersion(camHandle);
             pack.upperFirmwareVersion = fw >> 16;
             pack.lowerFirmwareVersion = fw & 0x0000FFFF;
-            if ((pack.upperFirmwareVersion >= 1) && (pack.lowerFirmwareVersion >= 16))
+            if ((pack.upperFirmwareVersion > 1) || ((pack.upperFirmwareVersion == 1) && (pack.lowerFirmwareVersion >= 16)))
             {
                 pack.buildNumber = SxSDKAccess.sxGetBuildNumber(camHandle);
             }

@@ -390,6 +390,7 @@ namespace MaxPilote
         /// </summary>
         public void CloseW()
         {
+            timer1.Stop();
             try
             {
                 MaxPiloteDll.IniParser parser;
@@ -569,18 +570,21 @@ namespace MaxPilote
         }
 
         /// <summary>
-        /// Starts Thread_Aff unless one is already running. In that case relit makes the running
-        /// thread read Name_file again after its current pass, so rapid clicks lead to at most one
-        /// extra load.
+        /// Starts Thread_Aff unless a load or a redraw is already running. In that case relit makes
+        /// the running thread read Name_file again when its current pass ends, so rapid clicks lead
+        /// to at most one extra load.
         /// </summary>
         public void Aff_Pic()
         {
             try
             {
-                if (deja_Thread_Aff == false)
+                if (deja_Thread_Aff == false && deja_Thread_Up == false)
                 {
+                    deja_Thread_Aff = true;
                     Thread PicD = null;
                     PicD = new Thread(new ThreadStart(Thread_Aff));
+                    // it waits on the interface's thread, which may close first
+                    PicD.IsBackground = true;
                     PicD.Start();
                 }
                 else
@@ -609,8 +613,11 @@ namespace MaxPilote
                     {
                         if (deja_Thread_Up == false)
                         {
+                            deja_Thread_Up = true;
                             Thread PicD = null;
                             PicD = new Thread(new ThreadStart(Thread_Update));
+                            // it waits on the interface's thread, which may close first
+                            PicD.IsBackground = true;
                             PicD.Start();
                         }
                         else
@@ -630,8 +637,10 @@ namespace MaxPilote
 
         /// <summary>
         /// Each pass reads Name_file again through Fit.Lit_File with histogram creation on, gives
-        /// the picture to the visible viewer and redraws the histogram. relit is cleared at the top
-        /// of the pass, so a request that arrives during the pass causes another one.
+        /// the picture to the visible viewer and redraws the histogram, both on the interface's
+        /// thread. relit is cleared at the top of the pass, so a request that arrives during the
+        /// pass causes another one. The load ends on the interface's thread too, also after an
+        /// error, so the next click loads again and a request made as the loop ended is served.
         /// </summary>
         private void Thread_Aff()
         {
@@ -649,36 +658,48 @@ namespace MaxPilote
 
                     Fit.CreateHisto = true;
                     Fit.Lit_File(Name_file);
-                    if (zoomBox1.Visible == false)
+                    pnl.Invoke((MethodInvoker)delegate
                     {
-                        PicV.Echant = Fit.Echant;
-                        PicV.Aff_Pic1(Fit.MainPicture, Fit.pixelImage);
-                    }
-                    else
-                    {
-                        zoomBox1.Echant = Fit.Echant;
-                        zoomBox1.pixelImage = Fit.pixelImage;
-                        zoomBox1.Picture = Fit.MainPicture;
-                        // Only a full load fits the zoom box to the window; Thread_Update does not
-                        // call fittoscreen.
-                        zoomBox1.fittoscreen();
-                    }
-                    Aff_Histo();
+                        if (zoomBox1.Visible == false)
+                        {
+                            PicV.Echant = Fit.Echant;
+                            PicV.Aff_Pic1(Fit.MainPicture, Fit.pixelImage);
+                        }
+                        else
+                        {
+                            zoomBox1.Echant = Fit.Echant;
+                            zoomBox1.pixelImage = Fit.pixelImage;
+                            zoomBox1.Picture = Fit.MainPicture;
+                            // Only a full load fits the zoom box to the window; Thread_Update does not
+                            // call fittoscreen.
+                            zoomBox1.fittoscreen();
+                        }
+                        Aff_Histo();
+                    });
                 } while (relit == true);
 
-                Anim_Bar = false;
-                deja_Thread_Aff = false;
                 ImageOk = true;
-                AnimBar1.Value = 0;
-                AnimBar1.Visible = false;
+            }
+            catch { }
+            try
+            {
+                pnl.Invoke((MethodInvoker)delegate
+                {
+                    Anim_Bar = false;
+                    deja_Thread_Aff = false;
+                    AnimBar1.Value = 0;
+                    AnimBar1.Visible = false;
+                    if (relit) Aff_Pic();
+                });
             }
             catch { }
         }
 
         /// <summary>
         /// Rebuilds the displayed picture from data already in Fit with Create_Main_Picture(SISTF),
-        /// then hands it to the visible viewer and redraws the histogram, repeating while relitU is
-        /// set.
+        /// then hands it to the visible viewer and redraws the histogram on the interface's thread,
+        /// repeating while relitU is set. It ends there too, also after an error, serving a load or
+        /// a redraw asked as the loop ended.
         /// </summary>
         private void Thread_Update()
         {
@@ -694,21 +715,33 @@ namespace MaxPilote
                     relitU = false;
                     Fit.Create_Main_Picture(SISTF);
 
-                    if (zoomBox1.Visible == false)
+                    pnl.Invoke((MethodInvoker)delegate
                     {
-                        PicV.Echant = Fit.Echant;
-                        PicV.Aff_Pic1(Fit.MainPicture, Fit.pixelImage);
-                    }
-                    else
-                    {
-                        zoomBox1.Echant = Fit.Echant;
-                        zoomBox1.pixelImage = Fit.pixelImage;
-                        zoomBox1.Picture = Fit.MainPicture;
-                    }
+                        if (zoomBox1.Visible == false)
+                        {
+                            PicV.Echant = Fit.Echant;
+                            PicV.Aff_Pic1(Fit.MainPicture, Fit.pixelImage);
+                        }
+                        else
+                        {
+                            zoomBox1.Echant = Fit.Echant;
+                            zoomBox1.pixelImage = Fit.pixelImage;
+                            zoomBox1.Picture = Fit.MainPicture;
+                        }
 
-                    Aff_Histo();
+                        Aff_Histo();
+                    });
                 } while (relitU == true);
-                deja_Thread_Up = false;
+            }
+            catch { }
+            try
+            {
+                pnl.Invoke((MethodInvoker)delegate
+                {
+                    deja_Thread_Up = false;
+                    if (relit) Aff_Pic();
+                    else if (relitU) Update_Pic(SISTF);
+                });
             }
             catch { }
         }
@@ -760,7 +793,9 @@ namespace MaxPilote
                     if (gfx != null) ((IDisposable)gfx).Dispose();
                 }
 
+                Image oldHisto = HistoViewer.Image;
                 HistoViewer.Image = (Image)(bmpn);
+                if (oldHisto != null) oldHisto.Dispose();
 
 
                 HistoViewer.Refresh();
@@ -770,6 +805,7 @@ namespace MaxPilote
             }
             catch
             {
+                NotRaf = false;
             }
 
         }
@@ -1058,7 +1094,7 @@ namespace MaxPilote
                     sfd.RestoreDirectory = true;
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
-                     try {   zoomBox1.Picture.Save(sfd.FileName); }
+                     try {   zoomBox1.Picture.Save(sfd.FileName, Path.GetExtension(sfd.FileName).ToLower() == ".jpg" ? ImageFormat.Jpeg : ImageFormat.Png); }
                         catch
                         {
                         }
@@ -1203,10 +1239,13 @@ namespace MaxPilote
                 DGG.DrawImage((Image)Fit.OriginalPicture, new Rectangle(300, 600, 300, 300), new Rectangle(IX /2-150, IY - 300, 300, 300), GraphicsUnit.Pixel);
 
                 // separations
-                DGG.DrawLine(new Pen(Brushes.White, 3), 300, 0, 300, 900);
-                DGG.DrawLine(new Pen(Brushes.White, 3), 600, 0, 600, 900);
-                DGG.DrawLine(new Pen(Brushes.White, 3), 0, 300, 900, 300);
-                DGG.DrawLine(new Pen(Brushes.White, 3), 0, 600, 900, 600);
+                Pen separation = new Pen(Brushes.White, 3);
+                DGG.DrawLine(separation, 300, 0, 300, 900);
+                DGG.DrawLine(separation, 600, 0, 600, 900);
+                DGG.DrawLine(separation, 0, 300, 900, 300);
+                DGG.DrawLine(separation, 0, 600, 900, 600);
+                separation.Dispose();
+                DGG.Dispose();
 
 
                  

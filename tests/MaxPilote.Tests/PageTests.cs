@@ -166,7 +166,7 @@ namespace MaxPilote.Tests
                     using (StreamReader r = new StreamReader(ipx.AcceptTcpClient().GetStream(), Encoding.ASCII))
                         Assert.Equal("Set131", r.ReadToEnd());
                     Assert.True(s.Logged("start Heater"));
-                    Assert.True(Ui.WaitFor(() => shown("LCHygro") == "95.0" && shown("LCTOptic") == "2.0"));
+                    Assert.True(Ui.WaitFor(() => shown("LCHygro") == "95.0" && shown("LCTExtern") == "2.0"));
                     s.Click("Connect_DataW");
                     Assert.True(w.IsDisposed);
                 }

@@ -287,6 +287,8 @@ namespace MaxPilote
                     if (e.Index == 2) { myStream = myAssembly.GetManifestResourceStream("MaxPilote.Png.option.png"); }
                     Bitmap tempBitmap = new Bitmap(myStream);
                     e.Graphics.DrawImage(tempBitmap, 22, -11, 23, 23);
+                    tempBitmap.Dispose();
+                    myStream.Close();
                 }
                 catch
                 {

@@ -277,6 +277,7 @@ namespace MaxPilote
             catch
             {
                 if (BR != null) BR.Close();
+                Add_Text(1, "Error load target");
             }
 
         }

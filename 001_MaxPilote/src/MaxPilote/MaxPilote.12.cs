@@ -367,6 +367,7 @@ namespace MaxPilote
             }
             catch
             {
+                this.Add_Text(1, "Error choose safety monitor");
             }
         }
     }

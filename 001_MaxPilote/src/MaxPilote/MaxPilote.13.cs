@@ -163,13 +163,13 @@ namespace MaxPilote
                                 if (i == 1)
                                 {
                                     // Ext Temperature
-                                    if (WatchData!=null) WatchData.CTOptic = VF;
+                                    if (WatchData!=null) WatchData.CTExtern = VF;
                                     TOut = CDouble(VF);
                                 }
                                 if (i == 2)
                                 {
                                     // Optic Temperature
-                                    if (WatchData != null) WatchData.CTExtern = VF;
+                                    if (WatchData != null) WatchData.CTOptic = VF;
                                 }
                                 if (i == 3 )
                                 {
@@ -312,6 +312,8 @@ namespace MaxPilote
                                 }
 
                                 objBitmap.Save((Fic + "\\" + SQMName_READING).Replace('\\', Path.DirectorySeparatorChar));
+                                objGraphics.Dispose();
+                                objBitmap.Dispose();
                             }
                             // SQM image Graphe
                             if (SQMFTP_GRAPH)
@@ -405,6 +407,8 @@ namespace MaxPilote
                                     }
                                 }
                                 objBitmap2.Save((Fic + "\\" + SQMName_GRAPH).Replace('\\', Path.DirectorySeparatorChar));
+                                objGraphics2.Dispose();
+                                objBitmap2.Dispose();
 
                             }
                             if (SQMFTP_READING || SQMFTP_GRAPH)
@@ -762,7 +766,7 @@ namespace MaxPilote
                     }
                     TTTIM_L = localDate.Second + (localDate.Minute * 60) + ((localDate.Hour + TTTIM) * 3600) - (Tim_ExpoT.Second + (Tim_ExpoT.Minute * 60) + (Tim_ExpoT.Hour * 3600));
                     TIM_EXPO.Text = TTTIM_L + "/" + Mem_ExpoT;
-                    if (TTTIM_L == Mem_ExpoT)
+                    if (TTTIM_L >= Mem_ExpoT)
                     {
                         Mem_ExpoT = 0;
                     }

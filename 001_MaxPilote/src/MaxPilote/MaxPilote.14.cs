@@ -36,10 +36,15 @@ namespace MaxPilote
                         if (doall) Add_Text(0, "Find : " + noucall);
                         StructFile monfichier2 = new StructFile(noucall, typeof(Vecteur));
                         monfichier2.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-
-                        SaveV[0] = (Vecteur)(monfichier2.GetNextStructureValue());
-                        SaveV[1] = (Vecteur)(monfichier2.GetNextStructureValue());
-                        monfichier2.Close();
+                        try
+                        {
+                            SaveV[0] = (Vecteur)(monfichier2.GetNextStructureValue());
+                            SaveV[1] = (Vecteur)(monfichier2.GetNextStructureValue());
+                        }
+                        finally
+                        {
+                            monfichier2.Close();
+                        }
                         Can_Cal_Vector = true;
                         monfichier2 = null;
                     }
@@ -57,10 +62,15 @@ namespace MaxPilote
                         if (doall) Add_Text(0, "Find : CALIBRATION.bin");
                         StructFile monfichier2 = new StructFile("CALIBRATION.bin", typeof(Vecteur));
                         monfichier2.Open(FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-
-                        SaveV[0] = (Vecteur)(monfichier2.GetNextStructureValue());
-                        SaveV[1] = (Vecteur)(monfichier2.GetNextStructureValue());
-                        monfichier2.Close();
+                        try
+                        {
+                            SaveV[0] = (Vecteur)(monfichier2.GetNextStructureValue());
+                            SaveV[1] = (Vecteur)(monfichier2.GetNextStructureValue());
+                        }
+                        finally
+                        {
+                            monfichier2.Close();
+                        }
                         Can_Cal_Vector = true;
                         Test_Pos = true;
                         monfichier2 = null;

@@ -256,7 +256,11 @@ namespace MaxPilote
 
                 CCDS.lAsynchronous = 0;
                 try { CCDS.TakeImage(); }
-                catch { }
+                catch
+                {
+                    Add_Text(1, "Error take exposure");
+                    return 0;
+                }
                 CCDSoftLib.Image image = new CCDSoftLib.Image();
                 Timer_WD = 0;
                 image.AttachToActiveAutoguider();
@@ -300,7 +304,11 @@ namespace MaxPilote
 
                 CCDSTheskyX.lAsynchronous = 0;
                 try { CCDSTheskyX.TakeImage(); }
-                catch { }
+                catch
+                {
+                    Add_Text(1, "Error take exposure");
+                    return 0;
+                }
 
                 theskyxLib.ccdsoftImage image = new theskyxLib.ccdsoftImage();
                

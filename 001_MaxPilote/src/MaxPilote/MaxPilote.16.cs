@@ -408,6 +408,7 @@ namespace MaxPilote
                 {
                     Thread.Sleep(1);
                 }
+                fTP.Disconnect();
                 byte[] v = new byte[101];
                 FileStream fs = File.Open("MaxPilote.txt", FileMode.Open);
                 if (!(fs == null))
@@ -437,9 +438,10 @@ namespace MaxPilote
         void Thread_SQM()
         {
             string Path = SaveDirectory.Text + "\\SQM";
+            FTP fTP = null;
             try
             {
-                FTP fTP = new FTP();
+                fTP = new FTP();
                 fTP.Connect(SQMServer_FTP, SQMUser_FTP, SQMPass_FTP);
                 fTP.ChangeDir(SQMFTP_Directory);
                 if (SQMFTP_READING)
@@ -480,6 +482,7 @@ namespace MaxPilote
             }
             catch
             {
+                if (fTP != null) fTP.Disconnect();
                 prem_ftp = true;
                 Add_Text(0, "SQM Transfert FTP Erreur");
             }
@@ -526,7 +529,7 @@ namespace MaxPilote
                     }
                     while (true);
 
-                    list[j] = list[j].Replace("  ", " ");
+                    while (list[j].Contains("  ")) list[j] = list[j].Replace("  ", " ");
                     list[j] = list[j].Replace(" ", ";");
                     list[j] = list[j].Replace((char)(9), ';');
 

@@ -234,6 +234,7 @@ namespace MaxPilote
             }
             catch
             {
+                return false;
             }
 
             return true;
@@ -856,6 +857,7 @@ namespace MaxPilote
                                             }
                                             catch
                                             {
+                                                Add_Text(1, "Error sync mount");
                                             }
                                             Timer_WD = 150;
                                             GotoRADEC(Raa, Deca, 1);

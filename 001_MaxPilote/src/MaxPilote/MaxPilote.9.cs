@@ -465,7 +465,10 @@ namespace MaxPilote
 				if (PIP != 0)
 					Make_Astrometry(RAF, DECF, false, false);
 			}
-			catch { }
+			catch
+			{
+				Add_Text(1, "Error during goto");
+			}
 		}
 		void ChooseAscom_Click(object sender, System.EventArgs e)
 		{
@@ -742,7 +745,7 @@ namespace MaxPilote
             }
             catch
 			{
-				if (i == 1)
+				if (i == j)
 					Add_Text(0, "No Mosaic Data found");
 			}
 			Target_Id.Value = j;

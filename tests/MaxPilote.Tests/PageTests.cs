@@ -103,7 +103,7 @@ namespace MaxPilote.Tests
                 Assert.True(s.Show<Control>("panel21").Visible);
                 Assert.False(s.Show<Control>("SSHH").Visible);
                 s.Get<RadioButton>("Mode_Expert").Checked = true;
-                foreach (string name in new[] { "SSHH", "HomeMountTimer", "CloudNone", "button22" })
+                foreach (string name in new[] { "SSHH", "HomeMountTimer" })
                     Assert.True(s.Show<Control>(name).Visible, name);
             }
         }

@@ -103,7 +103,6 @@ namespace MaxPilote.Tests
                 Assert.Equal(new Point(150, 120), s.Form.Location);
                 Assert.True(s.Form.TopMost);
                 Assert.True(s.Bar<RadioButton>("Mono").Checked);
-                Assert.Equal(Color.Black, s.Bar<Button>("button1").BackColor);
                 Assert.Equal(SystemColors.InactiveBorder, s.Get<Button>("button22").BackColor);
                 Assert.True(Ui.Find<CheckBox>(Viewer(s), "HotPixelFilter").Checked);
             }

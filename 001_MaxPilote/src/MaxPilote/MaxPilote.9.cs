@@ -705,7 +705,7 @@ namespace MaxPilote
 		}
 		void button7_Click_3(object sender, System.EventArgs e)
 		{
-			int i = 1;
+			int i = ATarget;
 			int j = ATarget;
 			int k = 1;
 			string name = NameFile1.Text;

@@ -1,6 +1,6 @@
 /*
  * Stand-in: CCDSoft's COM server (CCDSoftLib.CCDSoftCamera, CCDSoftLib.Image), the classes behind the
- * interfaces that 001_MaxPilote/src/CCDSoftLib declares. One camera object drives the imager
+ * interfaces that MaxPilote/src/CCDSoftLib declares. One camera object drives the imager
  * (Autoguider = 0) and the autoguider (Autoguider = 1), each with its own settings; TakeImage exposes the
  * synthetic star field of StandIns.StarField and returns when the exposure time has passed; Calibrate
  * computes the calibration vectors as the host would measure them. An Image attaches to the last frame of

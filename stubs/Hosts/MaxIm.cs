@@ -1,6 +1,6 @@
 /*
  * Stand-in: MaxIm DL's COM server (MaxIm.CCDCamera, MaxIm.Application, MaxIm.Document), the classes behind
- * the interfaces that 001_MaxPilote/src/MaxIm/MaxIm_DLL.cs declares. The camera exposes the synthetic star
+ * the interfaces that MaxPilote/src/MaxIm/MaxIm_DLL.cs declares. The camera exposes the synthetic star
  * field of StandIns.StarField on its imager (Expose, ImageReady after the exposure time, ImageArray,
  * SaveImage as FITS) and on its guider (GuiderExpose, GuiderArray); GuiderCalibrate computes the speeds
  * and the angle as the host would measure them. The members the page never uses are implemented

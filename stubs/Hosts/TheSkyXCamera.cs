@@ -1,7 +1,7 @@
 /*
  * Stand-in: TheSkyX's camera add-on and image link (theskyxLib.ccdsoftCamera, ccdsoftImage, ImageLink,
  * ImageLinkResults). The camera answers as CCDSoft's does (StandIns.CCDSoftCameraBase); the image, behind the
- * interface IccdsoftImage that 001_MaxPilote/src/theskyxLib declares, hands its pixels row after row.
+ * interface IccdsoftImage that MaxPilote/src/theskyxLib declares, hands its pixels row after row.
  * ImageLink does not solve: it reports the centre that the FITS header recorded. The members the page never
  * uses are implemented explicitly; their methods throw.
  */

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace MaxPilote.Tests
 {
-    // MaxSuite started as Program.Main starts it and shown, with its MaxPilote page (mv3). The
+    // MaxSuite started as Program.Main starts it and shown, with its MaxPilote page (Pilote). The
     // program keeps its settings beside the running exe (here the test host's): each suite starts
     // from the MaxPilote.ini that the build ships, plus the keys a test gives, and the settings are
     // removed when it is disposed. Controls are reached by name, fields of the page by reflection.
@@ -43,7 +43,7 @@ namespace MaxPilote.Tests
         {
             Form = new MaxSuite();
             Form.Show();
-            Page = (global::MaxPilote.MaxPilote)Field(Form, "mv3");
+            Page = (global::MaxPilote.MaxPilote)Field(Form, "Pilote");
             Assert.True(Logged("Welcome !!!"));
         }
 
@@ -104,7 +104,7 @@ namespace MaxPilote.Tests
             Thread sequencer = (Thread)this["thread2"];
             if (!Form.IsDisposed) Form.Close();
             Form.Dispose();
-            foreach (string page in new[] { "mv", "mv3" })
+            foreach (string page in new[] { "Viewer", "Pilote" })
                 ((System.Windows.Forms.Timer)Field(Field(Form, page), "timer1")).Stop();
             Assert.True(sequencer.Join(10000), "the sequencer did not end");
         }

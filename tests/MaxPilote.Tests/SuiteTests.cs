@@ -19,8 +19,8 @@ namespace MaxPilote.Tests
                 TabControl tabs = (TabControl)Suite.Field(s.Form, "MaxS");
                 Assert.Equal(3, tabs.TabCount);
                 Assert.Same(s.Page.pnl, tabs.TabPages[0].Controls[0]);
-                Assert.Same(((MaxPiloteDll.MyFromPage)Suite.Field(s.Form, "mv2")).pnl, tabs.TabPages[1].Controls[0]);
-                Assert.Same(((MaxPiloteDll.MyFromPage)Suite.Field(s.Form, "mv")).pnl, tabs.TabPages[2].Controls[0]);
+                Assert.Same(((MaxPiloteDll.MyFromPage)Suite.Field(s.Form, "Selector")).pnl, tabs.TabPages[1].Controls[0]);
+                Assert.Same(((MaxPiloteDll.MyFromPage)Suite.Field(s.Form, "Viewer")).pnl, tabs.TabPages[2].Controls[0]);
                 s.Bar<Button>("button2").PerformClick();
                 Assert.Equal(1, tabs.SelectedIndex);
                 s.Bar<Button>("button3").PerformClick();
@@ -110,7 +110,7 @@ namespace MaxPilote.Tests
 
         static Control Viewer(Suite s)
         {
-            return ((MaxPiloteDll.MyFromPage)Suite.Field(s.Form, "mv")).pnl;
+            return ((MaxPiloteDll.MyFromPage)Suite.Field(s.Form, "Viewer")).pnl;
         }
 
         [Fact]

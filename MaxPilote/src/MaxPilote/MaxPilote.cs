@@ -949,7 +949,7 @@ namespace MaxPilote
         private CheckBox Sync_Old;
         private CheckBox Enable_School;
 
-        public MaxSelector mv2;
+        public MaxSelector Selector;
 
         public bool restart;
 

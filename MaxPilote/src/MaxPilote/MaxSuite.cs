@@ -1,9 +1,9 @@
 /*
- * Hosts three tool instances (mv3, mv2 and mv) as pages of the MaxS tab control, with a button
+ * Hosts three tool instances (Pilote, Selector and Viewer) as pages of the MaxS tab control, with a button
  * strip above them for switching pages, language, colour scheme and always-on-top. Settings flow
  * one way at each end of the form's life: the constructor reads language, version and window
- * position from mv3, and FormClosing writes the edited values back into mv3 before mv3.CloseW()
- * runs. While the form is open, a 10 ms timer polls two request fields on mv3, Select_TAB and
+ * position from Pilote, and FormClosing writes the edited values back into Pilote before Pilote.CloseW()
+ * runs. While the form is open, a 10 ms timer polls two request fields on Pilote, Select_TAB and
  * CUpdate, applies the window size or shows the update button, and then clears them. An accepted
  * update backs up the executable and the ini file under versioned names, then starts Update.exe
  * and closes.
@@ -42,29 +42,29 @@ namespace MaxPilote
         private System.Windows.Forms.Timer timer1;
 
         /// <summary>
-        /// Last accepted window position; it is loaded from mv3 and written back to mv3 on closing.
+        /// Last accepted window position; it is loaded from Pilote and written back to Pilote on closing.
         /// </summary>
         private int MPX, MPY;
 
         /// <summary>
-        /// Last layout request taken from mv3.Select_TAB; Cli_Maxpilote posts it back so returning
+        /// Last layout request taken from Pilote.Select_TAB; Cli_Maxpilote posts it back so returning
         /// to the first page restores that size.
         /// </summary>
         int Select_TAB = 2;
 
-        MaxViewer mv = new MaxViewer();
-        MaxSelector mv2 = new MaxSelector();
-        MaxPilote mv3 = new MaxPilote();
+        MaxViewer Viewer = new MaxViewer();
+        MaxSelector Selector = new MaxSelector();
+        MaxPilote Pilote = new MaxPilote();
 
 
         public MaxSuite()
         {
             InitializeComponent();
 
-            Langue = mv3.Langue;
-            VersionMaxpilote = mv3.VersionMaxpilote;
-            MPX = mv3.MPX;
-            MPY = mv3.MPY;
+            Langue = Pilote.Langue;
+            VersionMaxpilote = Pilote.VersionMaxpilote;
+            MPX = Pilote.MPX;
+            MPY = Pilote.MPY;
             // If either coordinate is negative, both are reset, so a bad saved position such as
             // (-40, 300) opens the window at (0, 0).
             if ((MPX < 0) || (MPY < 0)) { MPX = 0; MPY = 0; }           
@@ -72,19 +72,19 @@ namespace MaxPilote
 
         private void MaxSuite_FormClosing(object sender, FormClosingEventArgs e)
         {
-            mv.CloseW();
+            Viewer.CloseW();
 
-            // These values must be set before mv3.CloseW() below, so mv3 closes with the user's
+            // These values must be set before Pilote.CloseW() below, so Pilote closes with the user's
             // final choices.
-            mv3.Langue = Langue;
-            mv3.MonoC = AccColor.Checked;
-            mv3.MPX = MPX;
-            mv3.MPY = MPY;
-            mv3.OnTop = AlwaysOnTop.Checked;
+            Pilote.Langue = Langue;
+            Pilote.MonoC = AccColor.Checked;
+            Pilote.MPX = MPX;
+            Pilote.MPY = MPY;
+            Pilote.OnTop = AlwaysOnTop.Checked;
             
-            mv3.CloseW();
+            Pilote.CloseW();
 
-            mv2.CloseW();
+            Selector.CloseW();
 
         }
 
@@ -107,37 +107,37 @@ namespace MaxPilote
             
             this.Text = "MaxPilote Suite  V" + VersionMaxpilote + "  ©2012-2015 Marc Dubois  www.astro-suite.example";
             // Removes the designer's placeholder page; the add order fixes the indexes used
-            // everywhere else: 0 = mv3, 1 = mv2, 2 = mv.
+            // everywhere else: 0 = Pilote, 1 = Selector, 2 = Viewer.
             MaxS.Controls.Clear();
-            MyTabPage MaxPilote = new MyTabPage(mv3);
+            MyTabPage MaxPilote = new MyTabPage(Pilote);
             MaxS.Controls.Add(MaxPilote);
-            MyTabPage MaxSEL = new MyTabPage(mv2);
+            MyTabPage MaxSEL = new MyTabPage(Selector);
             MaxS.Controls.Add(MaxSEL);
-            MyTabPage MaxView = new MyTabPage(mv);
+            MyTabPage MaxView = new MyTabPage(Viewer);
             MaxS.Controls.Add(MaxView);
 
             // Called only after all three pages are in the tab control.
-            mv.LoadA();
-            mv2.LoadA();
-            mv3.LoadA();
+            Viewer.LoadA();
+            Selector.LoadA();
+            Pilote.LoadA();
 
-            mv3.mv2 = mv2;
+            Pilote.Selector = Selector;
 
-            // Selects page 0 and posts Select_TAB (initially 2) to mv3, so the first timer tick
+            // Selects page 0 and posts Select_TAB (initially 2) to Pilote, so the first timer tick
             // sizes the window to 979×681.
             Cli_Maxpilote();
 
-            // Checking Mono raises Mono_CheckedChanged, which runs mv3.Mono() and colours the
+            // Checking Mono raises Mono_CheckedChanged, which runs Pilote.Mono() and colours the
             // buttons for the selected page.
-            if (mv3.MonoC) { AccColor.Checked = true; } else { Mono.Checked = true; }
+            if (Pilote.MonoC) { AccColor.Checked = true; } else { Mono.Checked = true; }
 
             // Setting Checked raises AlwaysOnTop_CheckedChanged, which applies TopMost.
-            if (mv3.OnTop) { AlwaysOnTop.Checked = true; }
+            if (Pilote.OnTop) { AlwaysOnTop.Checked = true; }
             else { AlwaysOnTop.Checked = false; };
 
             if (Mono.Checked)
             {
-                 mv3.Mono();
+                 Pilote.Mono();
                  button1.BackColor = Color.Black;
                  button2.BackColor = SystemColors.InactiveBorder;
                  button3.BackColor = SystemColors.InactiveBorder;
@@ -148,7 +148,7 @@ namespace MaxPilote
                  AboutUs.BackColor = SystemColors.InactiveBorder;
             }
             
-            // The 10 ms tick is the only route by which requests from mv3 reach this form.
+            // The 10 ms tick is the only route by which requests from Pilote reach this form.
             timer1 = new System.Windows.Forms.Timer();
             this.timer1.Interval = 10;
             this.timer1.Enabled = true;
@@ -158,31 +158,23 @@ namespace MaxPilote
         }
 
         /// <summary>
-        /// Acts only when mv3 has posted a non-zero Select_TAB. Codes 1–4 size the window to
+        /// Acts only when Pilote has posted a non-zero Select_TAB. Codes 1–4 size the window to
         /// 979×681 and 5 to 383×458; any other non-zero value is only recorded. The request is
         /// cleared afterwards, so each one is applied once.
         /// </summary>
         private void OnTimerEvent(object sender, EventArgs e)
         {
 
-            if (mv3.Select_TAB != 0)
+            if (Pilote.Select_TAB != 0)
             {
-                if (mv3.Select_TAB == 1)    // MaxPilote
+                if (Pilote.Select_TAB == 1)    // MaxPilote
                 {
                     FormBorderStyle = FormBorderStyle.Sizable;
                     WindowState = FormWindowState.Normal;
                     MaximizeBox = false;
                     this.Size = new System.Drawing.Size(979, 681);
                 }
-                if (mv3.Select_TAB == 2)    // MaxSelector
-                {
-                    FormBorderStyle = FormBorderStyle.Sizable;
-                    WindowState = FormWindowState.Normal;
-                    MaximizeBox = false;
-                    this.Size = new System.Drawing.Size(979, 681);
-                }
-
-                if (mv3.Select_TAB == 3)    // Maxviewer
+                if (Pilote.Select_TAB == 2)    // MaxSelector
                 {
                     FormBorderStyle = FormBorderStyle.Sizable;
                     WindowState = FormWindowState.Normal;
@@ -190,14 +182,22 @@ namespace MaxPilote
                     this.Size = new System.Drawing.Size(979, 681);
                 }
 
-                if (mv3.Select_TAB == 4)    // Plateform
+                if (Pilote.Select_TAB == 3)    // Maxviewer
                 {
                     FormBorderStyle = FormBorderStyle.Sizable;
                     WindowState = FormWindowState.Normal;
                     MaximizeBox = false;
                     this.Size = new System.Drawing.Size(979, 681);
                 }
-                if (mv3.Select_TAB == 5)    // HandPad
+
+                if (Pilote.Select_TAB == 4)    // Plateform
+                {
+                    FormBorderStyle = FormBorderStyle.Sizable;
+                    WindowState = FormWindowState.Normal;
+                    MaximizeBox = false;
+                    this.Size = new System.Drawing.Size(979, 681);
+                }
+                if (Pilote.Select_TAB == 5)    // HandPad
                 {
                     FormBorderStyle = FormBorderStyle.Sizable;
                     WindowState = FormWindowState.Normal;
@@ -206,18 +206,18 @@ namespace MaxPilote
                     this.Size = new System.Drawing.Size(383, 458);
                 }
 
-                Select_TAB = mv3.Select_TAB;
+                Select_TAB = Pilote.Select_TAB;
                 // Zeroing acknowledges the request; without it the window would be reset to Normal
                 // and resized on every tick.
-                mv3.Select_TAB = 0;
+                Pilote.Select_TAB = 0;
 
             }
             
-            // One-shot flag from mv3: clearing it means the button is shown once, and hiding it
+            // One-shot flag from Pilote: clearing it means the button is shown once, and hiding it
             // later in CheckUpdate_Click sticks.
-            if (mv3.CUpdate)
+            if (Pilote.CUpdate)
             {
-                mv3.CUpdate = false;
+                Pilote.CUpdate = false;
             	CheckUpdate.Visible = true;
             }
             
@@ -225,11 +225,11 @@ namespace MaxPilote
         
         /// <summary>
         /// Shared by Load and button1. Highlights button1 in the current scheme, re-posts the last
-        /// layout request to mv3 and shows page 0.
+        /// layout request to Pilote and shows page 0.
         /// </summary>
         private void Cli_Maxpilote()
         {
-            mv3.Select_TAB = Select_TAB;
+            Pilote.Select_TAB = Select_TAB;
             if (!Mono.Checked)
             {
                 button2.BackColor = Color.SteelBlue;
@@ -292,7 +292,7 @@ namespace MaxPilote
             this.Size = new System.Drawing.Size(979, 681);
 
             // Called after the page switch and resize.
-            mv2.Aff();
+            Selector.Aff();
 
         }
 
@@ -328,7 +328,7 @@ namespace MaxPilote
 
         /// <summary>
         /// The three language handlers behave alike. A real change stores the new code and closes
-        /// the form; FormClosing then saves it into mv3.
+        /// the form; FormClosing then saves it into Pilote.
         /// </summary>
         private void L_Francais_CheckedChanged(object sender, EventArgs e)
         {
@@ -383,12 +383,12 @@ namespace MaxPilote
 
         /// <summary>
         /// Attached only to Mono, but it fires on both transitions, because checking AccColor
-        /// unchecks Mono. So mv3.Mono() runs on every change of scheme, while button colours are
+        /// unchecks Mono. So Pilote.Mono() runs on every change of scheme, while button colours are
         /// set only when entering mono.
         /// </summary>
         private void Mono_CheckedChanged(object sender, EventArgs e)
         {
-            mv3.Mono();
+            Pilote.Mono();
             if (Mono.Checked)
             {
                 if (MaxS.SelectedIndex == 0)

@@ -45,7 +45,9 @@ namespace MaxPilote.Tests
                 Assert.False(client.Actif);
             }
 
-            // the server closes the connection: the client no longer counts as connected
+            // the server closes the connection: the client no longer counts as connected (a new
+            // client, so the closed socket's last receive cannot clear the new connection's flag)
+            client = new Client_Socket();
             client.Client_Connect("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
             using (TcpClient peer = server.AcceptTcpClient())
                 Assert.True(Ui.WaitFor(() => client.Actif));

@@ -643,6 +643,9 @@ namespace MaxPilote
 
         private bool Ask_Qualite()
         {
+            // the sequencer's thread asks through the interface's: Mono's window system can hang on a
+            // message box shown from a second thread
+            if (pnl.InvokeRequired) return (bool)pnl.Invoke(new Func<bool>(Ask_Qualite));
             string respons;
             if (Langue == 1) respons = "Cette image est bonne pour la calibration ? ''Oui'\nou Non et ca relance";
             else

@@ -39,7 +39,7 @@ namespace SxSdkDll
 
             numberOfPixels = (exposureInfo.imageWidth / exposureInfo.xBin) * (exposureInfo.imageHeight / exposureInfo.yBin);
 
-            returnValue = SxSDKAccess.sxClearPixels(exposureInfo.camHandle, (ushort)0, (ushort)(exposureInfo.useGuider ? 1 : 0));
+            returnValue = SxSDKAccess.sxClearPixels(exposureInfo.camHandle, 0, (ushort)(exposureInfo.useGuider ? 1 : 0));
 
             returnValue = SxSDKAccess.sxExposePixels(exposureInfo.camHandle, exposureInfo.flags,
                 (ushort)(exposureInfo.useGuider ? 1 : 0), exposureInfo.xOffset, exposureInfo.yOffset, exposureInfo.imageWidth, exposureInfo.imageHeight,
